@@ -7,14 +7,14 @@ using UnityEngine.UI;
 /// Builds the game screen layout as a tree of UI objects; Instance is set in Start, so it stays
 /// null until Unity has called Start on this component.
 /// </summary>
-public class GameScreen3Backup : MonoBehaviour {
-    public static GameScreen3Backup Instance { get; set; }
+public class GameScreen3 : MonoBehaviour {
+    public static GameScreen3 Instance { get; set; }
     CommonMethods commonMethods = new CommonMethods();
 
     void Start() {
         // Last instance to run Start wins; a second copy in the scene replaces the first as
         // Instance.
-        GameScreen3Backup.Instance = this;
+        GameScreen3.Instance = this;
     }
 
     void Update()
