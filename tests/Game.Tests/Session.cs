@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The game keeps its state in statics, as Unity games do: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// One player's run of the game as the example starts it, on a prefs file of its own: typed
+/// commands in, the printed screen and the console out.
+/// </summary>
+public class Session
+{
+    public readonly string PrefsFile = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+    readonly StringWriter console = new StringWriter();
+
+    public Session(string server = null)
+    {
+        Environment.SetEnvironmentVariable("UNITY_WWW_SERVER", server);
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", PrefsFile);
+    }
+
+    /// <summary>Builds the scene and runs the given seconds of frames, as a launch does.</summary>
+    public string Launch(float seconds = 4)
+    {
+        Console.SetOut(console);
+        Program.BuildScene();
+        EngineLoop.RunSeconds(seconds);
+        return Screen;
+    }
+
+    /// <summary>Carries out typed commands, one a line, and gives the screen after the last.</summary>
+    public string Do(params string[] commands)
+    {
+        foreach (string command in commands)
+        {
+            Program.Run(command);
+        }
+        return Screen;
+    }
+
+    public string Screen
+    {
+        get { return string.Join("\n", EngineLoop.Render()); }
+    }
+
+    /// <summary>Everything printed so far: logs, opened links, quit.</summary>
+    public string Output
+    {
+        get { return console.ToString(); }
+    }
+}
