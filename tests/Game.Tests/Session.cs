@@ -41,6 +41,24 @@ public class Session
         return Screen;
     }
 
+    public void Prefs(string key, string value)
+    {
+        PlayerPrefs.SetString(key, value);
+    }
+
+    public void Prefs(string key, int value)
+    {
+        PlayerPrefs.SetInt(key, value);
+    }
+
+    /// <summary>Taps the listed button of that name standing on that spot of the screen.</summary>
+    public string Tap(string label, string position)
+    {
+        string line = Array.Find(Screen.Split('\n'), l => l.EndsWith(" button " + label + " " + position));
+        Assert.True(line != null, "no button " + label + " at " + position + " on\n" + Screen);
+        return Do("click " + line.Substring(1, line.IndexOf(']') - 1));
+    }
+
     public string Screen
     {
         get { return string.Join("\n", EngineLoop.Render()); }
