@@ -976,6 +976,10 @@ public class LeaderboardScreen : MonoBehaviour
         enterCityName = false;
         cityInputObject.SetActive(false);
         isPopupDisplayed = false;
+        resetRegionButtions();
+        cityButtonUp.SetActive(false);
+        cityButtonDown.SetActive(true);
+        isCitySelected = true;
 
         StartCoroutine(WWW_UpdateCityNameOnServerIfMobileIdExist());
     }
@@ -1066,6 +1070,10 @@ public class LeaderboardScreen : MonoBehaviour
         countryFlag = commonMethods.CreateButtonWithImage(panelObject.transform, "country/" + countryFileName, -230f, 500f, 80f, 53f, () => { showSelectCountryScreen(); });
 
         PlayerPrefs.SetInt("country_id", countryId);
+        resetRegionButtions();
+        countryButtonUp.SetActive(false);
+        countryButtonDown.SetActive(true);
+        isCountrySelected = true;
         StartCoroutine(WWW_updateCountryIdOnServer(countryId));
     }
 

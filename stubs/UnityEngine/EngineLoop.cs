@@ -162,19 +162,23 @@ namespace UnityEngine
             return buttons;
         }
 
-        /// <summary>A button's label: its text, or else its image's sprite name.</summary>
+        /// <summary>A button's label: the text on it, or else its image's sprite name.</summary>
         public static string Label(Button button)
         {
-            foreach (Transform child in button.transform.children)
+            Text text = LabelText(button);
+            if (text != null)
             {
-                Text text = child.gameObject.GetComponent<Text>();
-                if (text != null)
-                {
-                    return text.text;
-                }
+                return text.text;
             }
             Image image = button.GetComponent<Image>();
             return image != null && image.sprite != null ? image.sprite.name : string.Empty;
+        }
+
+        /// <summary>The one text right on the button; a button holding several texts, as a panel does, has none.</summary>
+        static Text LabelText(Button button)
+        {
+            List<Text> texts = button.transform.children.Select(c => c.gameObject.GetComponent<Text>()).Where(t => t != null).ToList();
+            return texts.Count == 1 ? texts[0] : null;
         }
 
         /// <summary>
@@ -197,10 +201,9 @@ namespace UnityEngine
                 {
                     buttonNumber++;
                     string label = Label(button);
-                    bool hasText = button.transform.children.Exists(c => c.gameObject.GetComponent<Text>() != null);
-                    lines.Add("[" + buttonNumber + "] button " + (hasText ? "\"" + label + "\"" : label) + " " + Position(gameObject));
+                    lines.Add("[" + buttonNumber + "] button " + (LabelText(button) != null ? "\"" + label + "\"" : label) + " " + Position(gameObject));
                 }
-                else if (text != null && gameObject.transform.parent.gameObject.GetComponent<Button>() == null)
+                else if (text != null && !IsLabel(text))
                 {
                     lines.Add("text \"" + text.text + "\" " + Position(gameObject));
                 }
@@ -220,6 +223,12 @@ namespace UnityEngine
                 }
             }
             return lines;
+        }
+
+        static bool IsLabel(Text text)
+        {
+            Button button = text.transform.parent.gameObject.GetComponent<Button>();
+            return button != null && LabelText(button) == text;
         }
 
         static bool OnCanvas(GameObject gameObject)

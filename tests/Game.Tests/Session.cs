@@ -19,6 +19,10 @@ public class Session
     public Session(string server = null)
     {
         Environment.SetEnvironmentVariable("UNITY_WWW_SERVER", server);
+        foreach (string setting in new[] { "FB_USER_ID", "FB_USER_NAME", "FB_USER_GENDER" })
+        {
+            Environment.SetEnvironmentVariable(setting, null);
+        }
         Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", PrefsFile);
     }
 
