@@ -32,36 +32,23 @@ namespace UnityEngine
 
     public class AudioClip : Object
     {
-        /// <summary>Seconds; a blank placeholder is silent and has none.</summary>
-        public float length;
     }
 
+    /// <summary>Nothing is heard: playing only sets isPlaying, which the screen lists.</summary>
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
         public bool loop;
         public bool isPlaying { get; private set; }
-        float playedTime;
 
         public void Play()
         {
             isPlaying = true;
-            playedTime = 0;
         }
 
         public void Pause()
         {
             isPlaying = false;
-        }
-
-        /// <summary>A sound that does not loop ends with its clip.</summary>
-        internal void Advance(float seconds)
-        {
-            playedTime += seconds;
-            if (isPlaying && !loop && (clip == null || playedTime >= clip.length))
-            {
-                isPlaying = false;
-            }
         }
     }
 }

@@ -102,13 +102,6 @@ namespace UnityEngine
             {
                 Call(behaviour, "OnGUI");
             }
-            foreach (GameObject gameObject in gameObjects)
-            {
-                foreach (AudioSource source in gameObject.components.OfType<AudioSource>())
-                {
-                    source.Advance(Time.deltaTime);
-                }
-            }
         }
 
         /// <summary>Steps a coroutine unless it waits on a request still under way; false once it has ended.</summary>

@@ -71,10 +71,13 @@ public class MenuTests
         screen = session.Do("click buttons/settings_white");
         Assert.Contains("button green_slider (235,400)", screen);
         Assert.Contains("button green_slider (235,300)", screen);
+        Assert.DoesNotContain("sound Sound/zapsplat_ui_button_clicked", screen);
 
         screen = session.Tap("green_slider", "(235,400)");
         Assert.Contains("sound Music/", screen);
-        session.Tap("green_slider", "(235,300)");
+        screen = session.Tap("green_slider", "(235,300)");
+        Assert.DoesNotContain("sound Sound/zapsplat_ui_button_clicked", screen);
+        Assert.Contains("sound Sound/zapsplat_ui_button_clicked", session.Do("click back"));
         Assert.Equal("On", UnityEngine.PlayerPrefs.GetString("music_enable"));
         Assert.Equal("On", UnityEngine.PlayerPrefs.GetString("sound_enable"));
     }
