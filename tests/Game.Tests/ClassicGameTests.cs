@@ -25,9 +25,7 @@ public class ClassicGameTests
     [Fact]
     public void ANewGameHasTenTilesAndATileTravelsToAFreeCell()
     {
-        Session session = new Session();
-        session.Prefs("always_start_game_with_forced_tutorial", "No");
-        session.Launch();
+        Session session = Session.AtTheMenu();
         string screen = session.Do("click Play Classic");
         Assert.Equal(10, Tiles(screen));
         Assert.Equal(10, Regex.Matches(screen, @"\] button octa[1248] ").Count);

@@ -43,14 +43,6 @@ public class LeaderboardTests : IDisposable
         Ask("insert_a_new_line_in_user_and_score_asper_mobile_id.php", "mobileId=" + mobileId + "&guestName=" + name + "&cityName=" + city + "&countryId=" + countryId + "&currentScore=" + score + "&bestScore=" + score + "&mode=" + mode);
     }
 
-    Session AtTheMenu()
-    {
-        Session session = new Session(address);
-        session.Prefs("always_start_game_with_forced_tutorial", "No");
-        session.Launch();
-        return session;
-    }
-
     [Fact]
     public void TheMenuSignsThePlayerUpAndShowsTheDaysTopThree()
     {
@@ -59,7 +51,7 @@ public class LeaderboardTests : IDisposable
         Seed("s3", "Li", 500);
         Seed("s4", "Xena", 300);
         Seed("s5", "Eve", 60, "Extreme");
-        Session session = AtTheMenu();
+        Session session = Session.AtTheMenu(address);
         string guest = UnityEngine.PlayerPrefs.GetString("guest_name");
         Assert.Matches("^Guest_[0-9]{5}$", guest);
         string mobileId = UnityEngine.PlayerPrefs.GetString("mobile_id");
@@ -119,7 +111,7 @@ public class LeaderboardTests : IDisposable
     {
         Seed("s1", "Nils", 500, "Classic", "Bergen");
         Seed("s2", "Kari", 400, "Classic", "Oslo");
-        Session session = AtTheMenu();
+        Session session = Session.AtTheMenu(address);
         session.Do("click buttons/trophy_white");
         Assert.Contains("text \"Nils\"", session.Screen);
 
@@ -138,7 +130,7 @@ public class LeaderboardTests : IDisposable
     {
         Seed("s1", "Ravi", 500, "Classic", "", 90);
         Seed("s2", "Jean", 400, "Classic", "", 69);
-        Session session = AtTheMenu();
+        Session session = Session.AtTheMenu(address);
         session.Do("click buttons/trophy_white");
         string screen = session.Do("click Country");
         Assert.Contains("text \"Select Country\"", screen);
@@ -163,9 +155,7 @@ public class LeaderboardTests : IDisposable
     [Fact]
     public void WithoutTheServerOrTheNetworkTheLeaderboardSaysSoAndGoesBack()
     {
-        Session session = new Session("http://127.0.0.1:1");
-        session.Prefs("always_start_game_with_forced_tutorial", "No");
-        session.Launch();
+        Session session = Session.AtTheMenu("http://127.0.0.1:1");
         Assert.Contains("text \"Not able to connect to the Server\"", session.Do("click buttons/trophy_white"));
         Assert.Contains("button \"Play Classic\"", session.Do("click Ok"));
 
@@ -177,7 +167,7 @@ public class LeaderboardTests : IDisposable
     [Fact]
     public void SettingsTellOfANewVersionOnlyWhenTheServerHasOne()
     {
-        Session session = AtTheMenu();
+        Session session = Session.AtTheMenu(address);
         Assert.DoesNotContain("New Version Available", session.Do("click buttons/settings_white"));
         session.Do("click back");
 
@@ -197,7 +187,7 @@ public class LeaderboardTests : IDisposable
     [Fact]
     public void FacebookSignInShowsTheNameTellsTheServerAndSignOutReversesIt()
     {
-        Session session = AtTheMenu();
+        Session session = Session.AtTheMenu(address);
         Environment.SetEnvironmentVariable("FB_USER_ID", "4711");
         Environment.SetEnvironmentVariable("FB_USER_NAME", "Ada Byron");
         Environment.SetEnvironmentVariable("FB_USER_GENDER", "female");

@@ -2,18 +2,10 @@ using Xunit;
 
 public class MenuTests
 {
-    static Session AtTheMenu()
-    {
-        Session session = new Session();
-        session.Prefs("always_start_game_with_forced_tutorial", "No");
-        session.Launch();
-        return session;
-    }
-
     [Fact]
     public void ExtremeModeSwitchesTheMenuAndPlaysTheExtremeBoard()
     {
-        Session session = AtTheMenu();
+        Session session = Session.AtTheMenu();
         session.Prefs("best_score_extreme", 77);
         string screen = session.Do("click Extreme Mode");
         Assert.Contains("text \"Extreme\"", screen);
@@ -58,7 +50,7 @@ public class MenuTests
     [Fact]
     public void MusicAndSoundSettingsAreKeptAcrossLaunches()
     {
-        Session session = AtTheMenu();
+        Session session = Session.AtTheMenu();
         Assert.Contains("sound Music/", session.Screen);
         session.Do("click buttons/settings_white");
         string screen = session.Tap("green_slider", "(315,400)");
@@ -85,7 +77,7 @@ public class MenuTests
     [Fact]
     public void LinksOpenTheirPagesAndShareSendsTheGamesMessage()
     {
-        Session session = AtTheMenu();
+        Session session = Session.AtTheMenu();
         session.Do("click buttons/flike_white", "click buttons/settings_white", "click Privacy Policy", "click Rate This App", "click More Apps", "click Share This App");
         Assert.Contains("open url: https://www.facebook.com/", session.Output);
         Assert.Contains("open url: http://braratix.example/apps/com.BraraTix.CellConnect2048/Privacy_Policy.pdf", session.Output);

@@ -26,6 +26,15 @@ public class Session
         Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", PrefsFile);
     }
 
+    /// <summary>A player who has seen the tutorial, launched onto the menu.</summary>
+    public static Session AtTheMenu(string server = null)
+    {
+        Session session = new Session(server);
+        session.Prefs("always_start_game_with_forced_tutorial", "No");
+        session.Launch();
+        return session;
+    }
+
     /// <summary>Builds the scene and runs the given seconds of frames, as a launch does.</summary>
     public string Launch(float seconds = 4)
     {
