@@ -13,17 +13,29 @@ using Xunit;
 /// </summary>
 public class Session
 {
-    public readonly string PrefsFile = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+    static readonly string PrefsFolder = Path.Combine(Path.GetTempPath(), "game-tests-prefs");
+    readonly string prefsFile;
+
+    /// <summary>The prefs files of an earlier run are cleared once, when the first session starts.</summary>
+    static Session()
+    {
+        if (Directory.Exists(PrefsFolder))
+        {
+            Directory.Delete(PrefsFolder, true);
+        }
+        Directory.CreateDirectory(PrefsFolder);
+    }
     readonly StringWriter console = new StringWriter();
 
     public Session(string server = null)
     {
+        prefsFile = Path.Combine(PrefsFolder, Guid.NewGuid().ToString("N") + ".txt");
         Environment.SetEnvironmentVariable("UNITY_WWW_SERVER", server);
         foreach (string setting in new[] { "FB_USER_ID", "FB_USER_NAME", "FB_USER_GENDER" })
         {
             Environment.SetEnvironmentVariable(setting, null);
         }
-        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", PrefsFile);
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefsFile);
     }
 
     /// <summary>A player who has seen the tutorial, launched onto the menu.</summary>
