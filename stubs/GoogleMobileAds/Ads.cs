@@ -29,7 +29,6 @@ namespace GoogleMobileAds.Api
 
     public class AdFailedToLoadEventArgs : EventArgs
     {
-        public string Message { get; set; }
     }
 
     public class CustomNativeEventArgs : EventArgs
