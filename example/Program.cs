@@ -110,8 +110,7 @@ public static class Program
         while ((line = Console.ReadLine()) != null)
         {
             Console.WriteLine("> " + line);
-            bool goesOn = Run(line);
-            if (EngineLoop.quitRequested || !goesOn)
+            if (!Run(line))
             {
                 break;
             }

@@ -193,8 +193,8 @@ namespace UnityEngine
                 if (button != null)
                 {
                     buttonNumber++;
-                    string label = Label(button);
-                    lines.Add("[" + buttonNumber + "] button " + (LabelText(button) != null ? "\"" + label + "\"" : label) + " " + Position(gameObject));
+                    Text label = LabelText(button);
+                    lines.Add("[" + buttonNumber + "] button " + (label != null ? "\"" + label.text + "\"" : Label(button)) + " " + Position(gameObject));
                 }
                 else if (text != null && !IsLabel(text))
                 {

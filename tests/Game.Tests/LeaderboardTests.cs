@@ -37,6 +37,12 @@ public class LeaderboardTests : IDisposable
         return server.Answer(page, values);
     }
 
+    /// <summary>The game's own player as the server holds it today.</summary>
+    string MyRow()
+    {
+        return Ask("fetch_leaderboard_data_for_me.php", "mobileId=" + UnityEngine.PlayerPrefs.GetString("mobile_id") + "&lastNDays=1&mode=Classic");
+    }
+
     /// <summary>Another player on the server, as their own game would have added them.</summary>
     void Seed(string mobileId, string name, int score, string mode = "Classic", string city = "", int countryId = 0)
     {
@@ -88,7 +94,7 @@ public class LeaderboardTests : IDisposable
         session.Do("type Ann Lee");
         screen = session.Do("click Ok");
         Assert.Equal("Ann Lee", UnityEngine.PlayerPrefs.GetString("guest_name"));
-        Assert.Contains("N,,Ann*Lee,,0,,995", Ask("fetch_leaderboard_data_for_me.php", "mobileId=" + UnityEngine.PlayerPrefs.GetString("mobile_id") + "&lastNDays=1&mode=Classic"));
+        Assert.Contains("N,,Ann*Lee,,0,,995", MyRow());
         Assert.Matches("text \"1\" \\(-330,80\\)\\ntext \"Player1\".*\\ntext \"Oslo\".*\\ntext \"999\"", screen);
         Assert.Matches("text \"6\" .*\\ntext \"Ann Lee\"", screen);
 
@@ -122,7 +128,7 @@ public class LeaderboardTests : IDisposable
         Assert.Contains("button \"Oslo\"", screen);
         Assert.Contains("text \"Kari\"", screen);
         Assert.DoesNotContain("Nils", screen);
-        Assert.Contains("Oslo", Ask("fetch_leaderboard_data_for_me.php", "mobileId=" + UnityEngine.PlayerPrefs.GetString("mobile_id") + "&lastNDays=1&mode=Classic"));
+        Assert.Contains("Oslo", MyRow());
     }
 
     [Fact]
@@ -149,7 +155,7 @@ public class LeaderboardTests : IDisposable
         Assert.Contains("button country/India (-230,500)", screen);
         Assert.Contains("text \"Ravi\"", screen);
         Assert.DoesNotContain("Jean", screen);
-        Assert.Contains(",90,", Ask("fetch_leaderboard_data_for_me.php", "mobileId=" + UnityEngine.PlayerPrefs.GetString("mobile_id") + "&lastNDays=1&mode=Classic"));
+        Assert.Contains(",90,", MyRow());
     }
 
     [Fact]
@@ -197,13 +203,13 @@ public class LeaderboardTests : IDisposable
         string screen = session.Do("click Ok");
         Assert.Contains("text \"Ada Byron\" (-120,675)", screen);
         Assert.Contains("button \"Logout\"", screen);
-        Assert.StartsWith("Y,4711,", Ask("fetch_leaderboard_data_for_me.php", "mobileId=" + mobileId + "&lastNDays=1&mode=Classic"));
+        Assert.StartsWith("Y,4711,", MyRow());
 
         session.Do("click buttons/trophy_white");
         Assert.Contains("text \"Are you sure, you want to Logout?\"", session.Do("click Logout"));
         screen = session.Do("click Ok");
         Assert.Contains("button \"Login\"", screen);
-        Assert.StartsWith("N,,", Ask("fetch_leaderboard_data_for_me.php", "mobileId=" + mobileId + "&lastNDays=1&mode=Classic"));
+        Assert.StartsWith("N,,", MyRow());
 
         Assert.Contains("text \"Login with Facebook?\"", session.Do("click Login"));
         screen = session.Do("click Ok");
