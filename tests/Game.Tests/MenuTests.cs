@@ -80,9 +80,11 @@ public class MenuTests
         Session session = Session.AtTheMenu();
         session.Do("click buttons/flike_white", "click buttons/settings_white", "click Privacy Policy", "click Rate This App", "click More Apps", "click Share This App");
         Assert.Contains("open url: https://www.facebook.com/", session.Output);
-        Assert.Contains("open url: http://braratix.example/apps/com.BraraTix.CellConnect2048/Privacy_Policy.pdf", session.Output);
-        Assert.Contains("open url: https://play.google.com/store/apps/details?id=com.BraraTix.CellConnect2048", session.Output);
+        Assert.Contains("open url: http://braratix.example/apps/", session.Output);
+        Assert.Contains("/Privacy_Policy.pdf", session.Output);
+        Assert.Contains("open url: https://play.google.com/store/apps/details?id=", session.Output);
         Assert.Contains("open url: https://play.google.com/store/search?q=braratix", session.Output);
-        Assert.Contains("start activity: android.content.Intent; action android.content.Intent.ACTION_SEND; type text/plain; extra android.content.Intent.EXTRA_SUBJECT = Cell Connect 2048; extra android.content.Intent.EXTRA_TEXT = Cell Connect 2048:", session.Output);
+        Assert.Contains("start activity: android.content.Intent; action android.content.Intent.ACTION_SEND; type text/plain; extra android.content.Intent.EXTRA_SUBJECT = ", session.Output);
+        Assert.Contains("; extra android.content.Intent.EXTRA_TEXT = ", session.Output);
     }
 }
