@@ -52,7 +52,11 @@ public class AdManager1 : MonoBehaviour
     {
         adRequestInterstitialImage = new AdRequest.Builder().Build();
         // Each load builds a new InterstitialAd with its own close handler instead of reusing the
-        // previous object.
+        // previous object, which is destroyed first.
+        if (interstitialAdImage != null)
+        {
+            interstitialAdImage.Destroy();
+        }
         interstitialAdImage = new InterstitialAd(inter_image);
         interstitialAdImage.OnAdClosed += InterstitialAdImage_OnAdClosed;
         interstitialAdImage.LoadAd(adRequestInterstitialImage);
@@ -76,6 +80,10 @@ public class AdManager1 : MonoBehaviour
     private void LoadInterstitialAdVideo()
     {
         adRequestInterstitialVideo = new AdRequest.Builder().Build();
+        if (interstitialAdVideo != null)
+        {
+            interstitialAdVideo.Destroy();
+        }
         interstitialAdVideo = new InterstitialAd(inter_video);
         interstitialAdVideo.OnAdClosed += InterstitialAdVideo_OnAdClosed;
         interstitialAdVideo.LoadAd(adRequestInterstitialVideo);

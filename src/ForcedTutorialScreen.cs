@@ -256,7 +256,13 @@ public class ForcedTutorialScreen : MonoBehaviour {
 		timerStartingGame = 0;
 		isPathNotFoundEnabled = false;
 		timerPathNotFound = 0;
-		// Builds new board and popup objects. Popup objects built earlier are not destroyed here.
+		// Builds new board and popup objects, once those built earlier are destroyed.
+		foreach (Transform child in panelObject.transform) {
+			Destroy (child.gameObject);
+		}
+		foreach (Transform child in panelObjectForPopup.transform) {
+			Destroy (child.gameObject);
+		}
 		CreateForcedTutorialScreenPanelReset ();
 	}
 	
@@ -335,9 +341,9 @@ public class ForcedTutorialScreen : MonoBehaviour {
 							gob [i, j].transform.localPosition = new Vector2 (gbx [i, j], gby [i, j] + partMovementDisappearingNumber * 10);
 							gob [i, j].transform.localScale = new Vector3 (1 + partMovementDisappearingNumber * 0.05f, 1 + partMovementDisappearingNumber * 0.05f, 1 + partMovementDisappearingNumber * 0.05f);
 			
-							// At frame 20 the cell is cleared to 0 and gets a fresh empty button.
-							// The animation then stops for all such tiles at once, because they
-							// are all handled in the same frame loop.
+							// At frame 20 the cell is cleared to 0 and gets a fresh, hidden empty
+							// button. The animation then stops for all such tiles at once, after
+							// the frame loop has handled them all.
 							if (partMovementDisappearingNumber == 20) {
 								gb [i, j] = 0;
 								Destroy (gob [i, j]);
@@ -346,14 +352,17 @@ public class ForcedTutorialScreen : MonoBehaviour {
 								gob [i, j] = commonMethods.CreateButtonWithImage (panelObject.transform, "octa_empty", gbx [rowCount, colCount], gby [rowCount, colCount], size_empty, size_empty, delegate {
 									OctaEmptyClicked (rowCount, colCount);
 								});
-								partMovementDisappearingNumber = 0;
-								isDisappearingNumberEnabled = false;
-
-								// Allows taps again now that the vanish has finished.
-								isMovementOn = false;
+								gob [i, j].SetActive (false);
 							}
 						}
 					}
+				}
+				if (partMovementDisappearingNumber == 20) {
+					partMovementDisappearingNumber = 0;
+					isDisappearingNumberEnabled = false;
+
+					// Allows taps again now that the vanish has finished.
+					isMovementOn = false;
 				}
 				timerDisappearingNumber = 0;
 			}
@@ -579,6 +588,7 @@ public class ForcedTutorialScreen : MonoBehaviour {
 					gb [octaRow, octaColumn] = val;
 					gb [((Cell)numberPath [0]).getRowNumber (), ((Cell)numberPath [0]).getColNumber ()] = 0;
 					Destroy (gob [numSelectedRow, numSelectedCol]);
+					Destroy (gob [octaRow, octaColumn]);
 					goi [octaRow, octaColumn].SetActive (false);
 					gob [octaRow, octaColumn] = commonMethods.CreateButtonWithImage (panelObject.transform, "octa" + val, gbx [octaRow, octaColumn], gby [octaRow, octaColumn], size, size, delegate {
 						NumberClicked (octaRow, octaColumn);
@@ -1755,8 +1765,9 @@ public class ForcedTutorialScreen : MonoBehaviour {
 					}
 				}
 			}
-			// This restores the saved string only. gb itself is not reloaded from it here.
+			// Restores the saved string, then reloads gb from it.
 			PlayerPrefs.SetString ("normal_game_data", PlayerPrefs.GetString ("normal_game_data_for_undo"));
+			loadGameStateFromFile ();
 			PlayerPrefs.SetInt ("score_normal", PlayerPrefs.GetInt ("score_normal_for_undo"));
 			PlayerPrefs.SetInt ("best_score_normal", PlayerPrefs.GetInt ("best_score_normal_for_undo"));
 			if (PlayerPrefs.GetInt ("score_normal") >= 50) {

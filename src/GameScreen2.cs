@@ -181,8 +181,9 @@ public class GameScreen2 : MonoBehaviour
 								// that is 200 units higher and scale 2.0.
 								this.gob[i, j].transform.localPosition = new Vector2(this.gbx[i, j], this.gby[i, j] + this.partMovementDisappearingNumber * 10);
 								this.gob[i, j].transform.localScale = new Vector3(1.0f + (this.partMovementDisappearingNumber * 0.05f), 1.0f+ (this.partMovementDisappearingNumber * 0.05f), 1.0f+ (this.partMovementDisappearingNumber * 0.05f));
-								// The cell goes back to 0 and an empty button; isMovementOn is
-								// released here, so input stays blocked for the whole animation.
+								// The cell goes back to 0 and a hidden empty button; isMovementOn is
+								// released after the last tile, so input stays blocked for the whole
+								// animation.
 								if (this.partMovementDisappearingNumber == 20)
 								{
 									this.gb[i, j] = 0;
@@ -192,12 +193,16 @@ public class GameScreen2 : MonoBehaviour
 									this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size_empty, this.size_empty, () => {
 										this.OctaEmptyClicked(temp1, temp2);}
 										);
-									this.partMovementDisappearingNumber = 0;
-									this.isDisappearingNumberEnabled = false;
-									this.isMovementOn = false;
+									this.gob[i, j].SetActive(false);
 								}
 							}
 						}
+					}
+					if (this.partMovementDisappearingNumber == 20)
+					{
+						this.partMovementDisappearingNumber = 0;
+						this.isDisappearingNumberEnabled = false;
+						this.isMovementOn = false;
 					}
 					this.timerDisappearingNumber = 0;
 				}
@@ -464,6 +469,7 @@ public class GameScreen2 : MonoBehaviour
 					this.gb[((Cell)numberPath[0]).getRowNumber(), ((Cell)numberPath[0]).getColNumber()] = 0;
 
 					Destroy(this.gob[this.numSelectedRow, this.numSelectedCol]);
+					Destroy(this.gob[temp1, temp2]);
 					this.goi[temp1, temp2].SetActive(false);
 					this.gob[temp1, temp2] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + number, this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size, this.size, () =>{
 						this.NumberClicked(temp1, temp2);}
@@ -1527,13 +1533,13 @@ public class GameScreen2 : MonoBehaviour
 		this.grid.findAbsolutePath (this.numSelectedRow, this.numSelectedCol, this.octaRow, this.octaColumn);
 		if (this.grid.getPathFound ())
 		{
-			// The undo score is updated only when it differs from the current score, and the best
-			// score is saved along with it.
+			// The undo score is updated only when it differs from the current score; the best score
+			// is saved before every move.
 			if (PlayerPrefs.GetInt ("score_normal_for_undo") != PlayerPrefs.GetInt("score_normal"))
 			{
 				PlayerPrefs.SetInt ("score_normal_for_undo", PlayerPrefs.GetInt("score_normal"));
-				PlayerPrefs.SetInt ("best_score_normal_for_undo", PlayerPrefs.GetInt("best_score_normal"));
 			}
+			PlayerPrefs.SetInt ("best_score_normal_for_undo", PlayerPrefs.GetInt("best_score_normal"));
 
 			saveGameStateForUndoToFile();
 			this.undoButton.SetActive(true);

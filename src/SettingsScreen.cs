@@ -538,14 +538,19 @@ public class SettingsScreen : MonoBehaviour
 
         AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
         AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
-        intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND"));
-        intentObject.Call<AndroidJavaObject>("setType", "text/plain");
-        intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), title);
-        intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), message);
+        intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND")).Dispose();
+        intentObject.Call<AndroidJavaObject>("setType", "text/plain").Dispose();
+        intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), title).Dispose();
+        intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), message).Dispose();
 
         AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
         currentActivity.Call("startActivity", intentObject);
+
+        currentActivity.Dispose();
+        unity.Dispose();
+        intentObject.Dispose();
+        intentClass.Dispose();
     }
     void OnMoreAppsClick()
     {
@@ -630,9 +635,9 @@ public class SettingsScreen : MonoBehaviour
         // CreateSettingsScreenPanel stays hidden.
         if (string.IsNullOrEmpty(www.error))
         {
-            // The reply counts as current if it contains the running version string anywhere, so
-            // "V1.8" would also match a reply such as "V1.81".
-            if (www.text.Contains(SettingsScreen.gameVersion))
+            // The reply counts as current only if it is the running version string itself, so
+            // "V1.8" does not match a reply such as "V1.81".
+            if (www.text.Equals(SettingsScreen.gameVersion))
             { // latest
                 // show nothing
 
@@ -644,8 +649,7 @@ public class SettingsScreen : MonoBehaviour
 
                 Destroy(showNewVersionAlert);
 
-                // Changes the shared font setting, so any text created afterwards through
-                // commonMethods also uses Arial.
+                // Arial for this button only; the panel font is set back once it is built.
                 commonMethods.setFontName("Arial");
 
                 // The new button is wider (550 instead of 350) to fit the version text returned by
@@ -659,6 +663,7 @@ public class SettingsScreen : MonoBehaviour
                         OnNewVersionAvailableClick();
                     }
                 );
+                commonMethods.setFontName("KaushanScript-Regular");
             }
         }
     }

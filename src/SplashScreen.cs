@@ -55,9 +55,7 @@ public class SplashScreen : MonoBehaviour
                 BraraTix.ShowRequiredScreen();
             }
         }
-
-
-        if (BraraTix.isSplashForGameScreenPanelVisible)
+        else if (BraraTix.isSplashForGameScreenPanelVisible)
         {
             timeOfDisplay += Time.deltaTime;
 

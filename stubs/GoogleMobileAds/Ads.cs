@@ -83,5 +83,10 @@ namespace GoogleMobileAds.Api
         {
             Debug.Log("ad: show interstitial " + adUnitId);
         }
+
+        /// <summary>No ad is ever loaded here, so there is nothing to release.</summary>
+        public void Destroy()
+        {
+        }
     }
 }

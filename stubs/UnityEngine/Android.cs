@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         readonly string className;
         readonly List<KeyValuePair<string, object[]>> calls = new List<KeyValuePair<string, object[]>>();
@@ -37,6 +37,11 @@ namespace UnityEngine
             {
                 Console.WriteLine("start activity: " + intent.Describe());
             }
+        }
+
+        /// <summary>No Java object stands behind this one, so there is no reference to release.</summary>
+        public void Dispose()
+        {
         }
 
         string Describe()

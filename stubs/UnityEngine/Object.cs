@@ -161,7 +161,7 @@ namespace UnityEngine
         }
     }
 
-    public class Transform : Component
+    public class Transform : Component, IEnumerable
     {
         public Vector3 localPosition;
         public Vector3 localScale = new Vector3(1, 1, 1);
@@ -181,6 +181,12 @@ namespace UnityEngine
             {
                 newParent.children.Add(this);
             }
+        }
+
+        /// <summary>The children, walked on a copy so that one can be destroyed on the way.</summary>
+        public IEnumerator GetEnumerator()
+        {
+            return children.ToArray().GetEnumerator();
         }
     }
 

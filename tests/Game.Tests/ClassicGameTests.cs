@@ -76,6 +76,7 @@ public class ClassicGameTests
         string screen = game.Do("wait 2");
         Assert.Equal(0, Tiles(screen));
         Assert.Contains("text \"Best Score: 1024 | Score: 1024\"", screen);
+        Assert.DoesNotContain("button octa_empty " + Board.At(4, 3), screen);
     }
 
     /// <summary>Every cell but (4,3) holds 256; the 128 beside it moves in and one new tile fills the board.</summary>
@@ -148,6 +149,23 @@ public class ClassicGameTests
         Assert.DoesNotContain("button \"Remove\"", screen);
     }
 
+    /// <summary>Moves the first tile listed to the first free cell that a path reaches.</summary>
+    static void MoveATile(Session game)
+    {
+        Match tile = Regex.Match(game.Screen, @"button (octa\d+) (\(.*\))");
+        string screen = game.Tap(tile.Groups[1].Value, tile.Groups[2].Value);
+        foreach (Match free in Regex.Matches(screen, @"button octa_empty (\(.*\))"))
+        {
+            if (!game.Tap("octa_empty", free.Groups[1].Value).Contains("The path is blocked"))
+            {
+                game.Do("wait 3");
+                return;
+            }
+            game.Do("wait 1");
+            game.Tap(tile.Groups[1].Value, tile.Groups[2].Value);
+        }
+    }
+
     [Fact]
     public void RestartAsksFirstThenDealsANewBoardWithNoScore()
     {
@@ -158,6 +176,10 @@ public class ClassicGameTests
         string screen = game.Do("click Restart");
         Assert.Equal(10, Tiles(screen));
         Assert.Contains("text \"Best Score: 300 | Score: 0\"", screen);
+
+        // Undoing the first move of the new game keeps the best score.
+        MoveATile(game);
+        Assert.Contains("text \"Best Score: 300 | Score: 0\"", game.Do("click undo", "click Undo"));
     }
 
     [Fact]

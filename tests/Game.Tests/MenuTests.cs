@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class MenuTests
@@ -45,6 +46,10 @@ public class MenuTests
         session.Launch();
         session.Do("click Ok", "click pointing-finger-th", "click pointing-finger-th", "click Ok");
         Assert.Contains("button \"Play Classic\"", session.Do("click Skip"));
+
+        string screen = session.Do("click Tutorial");
+        Assert.Single(Regex.Matches(screen, "button octa2 "));
+        Assert.Single(Regex.Matches(screen, "button \"Skip\""));
     }
 
     [Fact]
