@@ -82,11 +82,12 @@ public class FBManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Clears every completion flag first so a fresh login waits for all five profile requests
-    /// again.
+    /// Clears every completion flag first, the logged-in one too, so a fresh login, a second one
+    /// after success included, sends all five profile requests and waits for them again.
     /// </summary>
     public void Login()
     {
+        isLoggedInFB = false;
         allCallBackCompleted = false;
         isNameCallBackCompleted = false;
         isGenderCallBackCompleted = false;
@@ -95,11 +96,7 @@ public class FBManager : MonoBehaviour
         isLastNameCallBackCompleted = false;
 
         var permissions = new List<string>() { "public_profile", "email", "user_friends" };
-        // A second Login after success does nothing; isLoggedInFB is reset only in Start.
-        if (!isLoggedInFB)
-        {
-            FB.LogInWithReadPermissions(permissions, AuthCallback);
-        }
+        FB.LogInWithReadPermissions(permissions, AuthCallback);
     }
 
     /// <summary>
@@ -170,12 +167,12 @@ public class FBManager : MonoBehaviour
 
     /// <summary>
     /// Takes the first "key:value" pair of the raw JSON, e.g. {"name":"A B","id":"1"} gives A B.
-    /// Without a comma it returns an empty string.
+    /// For an error result, or without a comma, it returns an empty string.
     /// </summary>
     private string parseJsonForValue(IGraphResult result)
     {
         string parsedValue = string.Empty;
-        if (result.RawResult.ToString().Contains(","))
+        if (string.IsNullOrEmpty(result.Error) && result.RawResult.ToString().Contains(","))
         {
             parsedValue = result.RawResult.ToString().Split(',')[0].Split(':')[1].Replace("\"", string.Empty).Trim();
         }

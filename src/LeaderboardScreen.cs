@@ -527,6 +527,7 @@ public class LeaderboardScreen : MonoBehaviour
         if (string.IsNullOrEmpty(PlayerPrefs.GetString("guest_name")))
         {
             OnBackClick();
+            return;
         }
         
         updateLocalScoreOnServer();
@@ -536,7 +537,7 @@ public class LeaderboardScreen : MonoBehaviour
 
     IEnumerator WWW_UpdateGuestNameOnServerIfMobileIdExist()
     {
-        string guestName = PlayerPrefs.GetString("guest_name").Replace(" ", "*");
+        string guestName = WWW.EscapeURL(PlayerPrefs.GetString("guest_name").Replace(" ", "*"));
 
         string makeURL = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/update_guest_name_on_server_if_mobile_id_exist.php?mobileId="
                         + PlayerPrefs.GetString("mobile_id") + "&guestName=" + guestName;
@@ -661,7 +662,10 @@ public class LeaderboardScreen : MonoBehaviour
             {
                 Debug.Log("ERROR ON SERVER");
             }        
-            PlayerPrefs.SetInt("best_score_normal_on_server", PlayerPrefs.GetInt("best_score_normal"));
+            else
+            {
+                PlayerPrefs.SetInt("best_score_normal_on_server", PlayerPrefs.GetInt("best_score_normal"));
+            }
         }
         else
         {
@@ -701,7 +705,10 @@ public class LeaderboardScreen : MonoBehaviour
             {
                 Debug.Log("ERROR ON SERVER");
             }       
-            PlayerPrefs.SetInt("score_normal_on_server", PlayerPrefs.GetInt("score_normal"));
+            else
+            {
+                PlayerPrefs.SetInt("score_normal_on_server", PlayerPrefs.GetInt("score_normal"));
+            }
             string makeURL1 = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/fetch_leaderboard_data_for_me.php?mobileId="
                             + PlayerPrefs.GetString("mobile_id") + "&cityName=&countryId=0&lastNDays=1&mode=" + mode;
             StartCoroutine(WWW_fetchLeaderboardDataFromServerForMe(makeURL1, "Today"));
@@ -732,8 +739,8 @@ public class LeaderboardScreen : MonoBehaviour
 
     IEnumerator WWW_insertANewLineInUserAndScoreAsPerMobileId(string mode)
     {
-        string cityName = PlayerPrefs.GetString("city_name").Replace(" ", "*");
-        string guestName = PlayerPrefs.GetString("guest_name").Replace(" ", "*");
+        string cityName = WWW.EscapeURL(PlayerPrefs.GetString("city_name").Replace(" ", "*"));
+        string guestName = WWW.EscapeURL(PlayerPrefs.GetString("guest_name").Replace(" ", "*"));
 
         string makeURL = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/insert_a_new_line_in_user_and_score_asper_mobile_id.php?mobileId="
                         + PlayerPrefs.GetString("mobile_id") + "&guestName=" + guestName + "&cityName=" + cityName + "&countryId=" + PlayerPrefs.GetInt("country_id") + "&currentScore=" + PlayerPrefs.GetInt("score_normal") + "&bestScore="
@@ -751,8 +758,11 @@ public class LeaderboardScreen : MonoBehaviour
             {
                 Debug.Log("ERROR ON SERVER");
             }        
-            PlayerPrefs.SetInt("best_score_normal_on_server", PlayerPrefs.GetInt("best_score_normal"));
-            PlayerPrefs.SetInt("score_normal_on_server", PlayerPrefs.GetInt("score_normal"));
+            else
+            {
+                PlayerPrefs.SetInt("best_score_normal_on_server", PlayerPrefs.GetInt("best_score_normal"));
+                PlayerPrefs.SetInt("score_normal_on_server", PlayerPrefs.GetInt("score_normal"));
+            }
             callLeaderboardRelaedData();
         }
         else
@@ -858,6 +868,7 @@ public class LeaderboardScreen : MonoBehaviour
             Texture2D facebookUserProfilePhoto = new Texture2D(130, 130);
             www.LoadImageIntoTexture(facebookUserProfilePhoto);
 
+            Destroy(userFace);
             userFace = commonMethods.CreateImageAtLocUsingTexture2D(panelObject.transform, facebookUserProfilePhoto, -320f, 630f, 130f, 130f);
         }
     }
@@ -896,12 +907,12 @@ public class LeaderboardScreen : MonoBehaviour
             yield return null;
         }
 
+        PlayerPrefs.SetString("facebook_user_id", string.Empty);
+        PlayerPrefs.SetString("is_facebook_logged_in", "N");
+        PlayerPrefs.SetString("facebook_user_name", string.Empty);
+
         if (string.IsNullOrEmpty(www.error))
         {
-            PlayerPrefs.SetString("facebook_user_id", string.Empty);
-            PlayerPrefs.SetString("is_facebook_logged_in", "N");
-            PlayerPrefs.SetString("facebook_user_name", string.Empty);
-
             callLeaderboardRelaedData();
         }
     }
@@ -986,7 +997,7 @@ public class LeaderboardScreen : MonoBehaviour
 
     IEnumerator WWW_UpdateCityNameOnServerIfMobileIdExist()
     {
-        string cityName = PlayerPrefs.GetString("city_name").Replace(" ", "*");
+        string cityName = WWW.EscapeURL(PlayerPrefs.GetString("city_name").Replace(" ", "*"));
 
         string makeURL = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/update_city_name_on_server_if_mobile_id_exist.php?mobileId=" 
                         + PlayerPrefs.GetString("mobile_id") + "&cityName=" + cityName;
@@ -1455,7 +1466,7 @@ public class LeaderboardScreen : MonoBehaviour
 
     void leaderboardForCityAllTime()
     {
-        string cityName = PlayerPrefs.GetString("city_name").Replace(" ", "*");
+        string cityName = WWW.EscapeURL(PlayerPrefs.GetString("city_name").Replace(" ", "*"));
 
         urlToFetchLeaderboard = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/fetch_leaderboard_data.php?mobileId="
                                 + PlayerPrefs.GetString("mobile_id") + "&cityName=" + cityName + "&countryId=0&lastNDays=3000&mode=" + mode;
@@ -1464,7 +1475,7 @@ public class LeaderboardScreen : MonoBehaviour
 
     void leaderboardForCityYear()
     {
-        string cityName = PlayerPrefs.GetString("city_name").Replace(" ", "*");
+        string cityName = WWW.EscapeURL(PlayerPrefs.GetString("city_name").Replace(" ", "*"));
 
         urlToFetchLeaderboard = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/fetch_leaderboard_data.php?mobileId="
                                 + PlayerPrefs.GetString("mobile_id") + "&cityName=" + cityName + "&countryId=0&lastNDays=365&mode=" + mode;
@@ -1473,7 +1484,7 @@ public class LeaderboardScreen : MonoBehaviour
 
     void leaderboardForCityMonth()
     {
-        string cityName = PlayerPrefs.GetString("city_name").Replace(" ", "*");
+        string cityName = WWW.EscapeURL(PlayerPrefs.GetString("city_name").Replace(" ", "*"));
 
         urlToFetchLeaderboard = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/fetch_leaderboard_data.php?mobileId="
                                 + PlayerPrefs.GetString("mobile_id") + "&cityName=" + cityName + "&countryId=0&lastNDays=30&mode=" + mode;
@@ -1482,7 +1493,7 @@ public class LeaderboardScreen : MonoBehaviour
 
     void leaderboardForCityWeek()
     {
-        string cityName = PlayerPrefs.GetString("city_name").Replace(" ", "*");
+        string cityName = WWW.EscapeURL(PlayerPrefs.GetString("city_name").Replace(" ", "*"));
 
         urlToFetchLeaderboard = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/fetch_leaderboard_data.php?mobileId="
                                 + PlayerPrefs.GetString("mobile_id") + "&cityName=" + cityName + "&countryId=0&lastNDays=7&mode=" + mode;
@@ -1491,7 +1502,7 @@ public class LeaderboardScreen : MonoBehaviour
 
     void leaderboardForCityDay()
     {
-        string cityName = PlayerPrefs.GetString("city_name").Replace(" ", "*");
+        string cityName = WWW.EscapeURL(PlayerPrefs.GetString("city_name").Replace(" ", "*"));
 
         urlToFetchLeaderboard = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/fetch_leaderboard_data.php?mobileId="
                                 + PlayerPrefs.GetString("mobile_id") + "&cityName=" + cityName + "&countryId=0&lastNDays=1&mode=" + mode;

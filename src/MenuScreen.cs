@@ -620,11 +620,11 @@ public class MenuScreen : MonoBehaviour
 			yield return null;
 		}
 		
-		if (string.IsNullOrEmpty (www.error)) {
-			PlayerPrefs.SetString("facebook_user_id", string.Empty);
-			PlayerPrefs.SetString("is_facebook_logged_in", "N");
-			PlayerPrefs.SetString("facebook_user_name", string.Empty);
+		PlayerPrefs.SetString("facebook_user_id", string.Empty);
+		PlayerPrefs.SetString("is_facebook_logged_in", "N");
+		PlayerPrefs.SetString("facebook_user_name", string.Empty);
 
+		if (string.IsNullOrEmpty (www.error)) {
 			callLeaderboardRelaedData();
 		}
 	}
@@ -745,7 +745,7 @@ public class MenuScreen : MonoBehaviour
 
 	private IEnumerator WWW_UpdateGuestNameOnServerIfMobileIdExist()
 	{
-		string guestName = PlayerPrefs.GetString("guest_name").Replace(" ","*");
+		string guestName = WWW.EscapeURL(PlayerPrefs.GetString("guest_name").Replace(" ","*"));
 		string makeURL = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/update_guest_name_on_server_if_mobile_id_exist.php?mobileId=" + PlayerPrefs.GetString("mobile_id") + "&guestName=" + guestName;
 		WWW www = new WWW(makeURL);
 		
@@ -815,7 +815,7 @@ public class MenuScreen : MonoBehaviour
 			{
 				Debug.Log ("ERROR ON SERVER");
 			}
-			if (mode == "Extreme")
+			else if (mode == "Extreme")
 				PlayerPrefs.SetInt ("best_score_extreme_on_server", PlayerPrefs.GetInt ("best_score_extreme"));
 			else
 				PlayerPrefs.SetInt ("best_score_normal_on_server", PlayerPrefs.GetInt ("best_score_normal"));
@@ -848,7 +848,7 @@ public class MenuScreen : MonoBehaviour
 			{
 				Debug.Log ("ERROR ON SERVER");
 			}
-			if (mode == "Extreme")
+			else if (mode == "Extreme")
 				PlayerPrefs.SetInt ("score_extreme_on_server", PlayerPrefs.GetInt ("score_extreme"));
 			else
 				PlayerPrefs.SetInt ("score_normal_on_server", PlayerPrefs.GetInt ("score_normal"));
@@ -858,8 +858,8 @@ public class MenuScreen : MonoBehaviour
 
 	private IEnumerator WWW_insertANewLineInUserAndScoreAsPerMobileId(string mode)
 	{
-		string cityName = PlayerPrefs.GetString("city_name").Replace(" ","*");
-		string guestName = PlayerPrefs.GetString("guest_name").Replace(" ","*");
+		string cityName = WWW.EscapeURL(PlayerPrefs.GetString("city_name").Replace(" ","*"));
+		string guestName = WWW.EscapeURL(PlayerPrefs.GetString("guest_name").Replace(" ","*"));
 		string makeURL = "http://www.braratix.com/cellconnect2048/" + SettingsScreen.gameVersion + "/insert_a_new_line_in_user_and_score_asper_mobile_id.php?mobileId=" + PlayerPrefs.GetString("mobile_id") + "&guestName=" + guestName + "&cityName=" + cityName + "&countryId=" + PlayerPrefs.GetInt ("country_id") + "&currentScore=" + PlayerPrefs.GetInt ("score_normal") + "&bestScore=" + PlayerPrefs.GetInt ("best_score_normal") + "&mode=Classic";
 		WWW www = new WWW(makeURL);
 		
@@ -872,12 +872,15 @@ public class MenuScreen : MonoBehaviour
 			{
 				Debug.Log ("ERROR ON SERVER");
 			}
-			PlayerPrefs.SetInt ("best_score_normal_on_server", PlayerPrefs.GetInt ("best_score_normal"));
-			PlayerPrefs.SetInt ("score_normal_on_server", PlayerPrefs.GetInt ("score_normal"));
-			
-			PlayerPrefs.SetInt ("best_score_extreme_on_server", PlayerPrefs.GetInt ("best_score_extreme"));
-			PlayerPrefs.SetInt ("score_extreme_on_server", PlayerPrefs.GetInt ("score_extreme"));
-			
+			else
+			{
+				PlayerPrefs.SetInt ("best_score_normal_on_server", PlayerPrefs.GetInt ("best_score_normal"));
+				PlayerPrefs.SetInt ("score_normal_on_server", PlayerPrefs.GetInt ("score_normal"));
+
+				// The new line holds the Classic scores only; the Extreme ones follow as updates.
+				updateBestScore("Extreme");
+				updateCurrentScore("Extreme");
+			}
 			callLeaderboardRelaedData();
 		}
 	}
@@ -1056,14 +1059,17 @@ public class MenuScreen : MonoBehaviour
 			
 			if(rowNo == 0)
 			{
+				Destroy(u1Face);
 				u1Face = commonMethods.CreateImageAtLocUsingTexture2D(leaderboardPanel.transform, profilePhoto, -210, -120*rowNo+width_offset + screen_offset, width, height);
 			}
 			else if (rowNo == 1)
 			{
+				Destroy(u2Face);
 				u2Face = commonMethods.CreateImageAtLocUsingTexture2D(leaderboardPanel.transform, profilePhoto, -210, -120*rowNo+width_offset + screen_offset, width, height);
 			}
 			else if (rowNo == 2)
 			{
+				Destroy(u3Face);
 				u3Face = commonMethods.CreateImageAtLocUsingTexture2D(leaderboardPanel.transform, profilePhoto, -210, -120*rowNo+width_offset + screen_offset, width, height);
 			}
 		}

@@ -26,6 +26,7 @@ namespace Facebook.Unity
 
     public interface IGraphResult
     {
+        string Error { get; }
         string RawResult { get; }
         Texture2D Texture { get; }
     }

@@ -71,6 +71,12 @@ namespace UnityEngine
             get { return isDone ? body : string.Empty; }
         }
 
+        /// <summary>Escapes the text for a URL's query string.</summary>
+        public static string EscapeURL(string s)
+        {
+            return Uri.EscapeDataString(s);
+        }
+
         /// <summary>No art is drawn here, so the texture stays blank.</summary>
         public void LoadImageIntoTexture(Texture2D texture)
         {

@@ -57,7 +57,11 @@ public class LeaderboardTests : IDisposable
         Seed("s3", "Li", 500);
         Seed("s4", "Xena", 300);
         Seed("s5", "Eve", 60, "Extreme");
-        Session session = Session.AtTheMenu(address);
+        Session session = new Session(address);
+        session.Prefs("always_start_game_with_forced_tutorial", "No");
+        session.Prefs("best_score_extreme", 80);
+        session.Prefs("score_extreme", 80);
+        session.Launch();
         string guest = UnityEngine.PlayerPrefs.GetString("guest_name");
         Assert.Matches("^Guest_[0-9]{5}$", guest);
         string mobileId = UnityEngine.PlayerPrefs.GetString("mobile_id");
@@ -70,6 +74,7 @@ public class LeaderboardTests : IDisposable
         Assert.DoesNotContain("Xena", screen);
 
         screen = session.Do("click Extreme Mode");
+        Assert.Matches("text \"" + guest + "\"[^\\n]*\\n.*\\n.*\"80\"", screen);
         Assert.Contains("text \"Eve\"", screen);
         Assert.DoesNotContain("Rita", screen);
     }
@@ -216,5 +221,14 @@ public class LeaderboardTests : IDisposable
         Assert.Contains("text \"Ada Byron\" (-190,690)", screen);
         Assert.Matches("text \"1\" \\(-330,80\\)\\ntext \"Ada Byron\"", screen);
         Assert.Contains("Y,4711,", Ask("fetch_leaderboard_data.php", "mobileId=" + mobileId + "&cityName=&countryId=0&lastNDays=1&mode=Classic&screenId=1"));
+
+        // Signed in while the server is out of reach, the menu offers Login again, and it works.
+        session.Do("click Logout", "click Ok");
+        Environment.SetEnvironmentVariable("UNITY_WWW_SERVER", "http://127.0.0.1:1");
+        session.Do("click Login", "click Ok");
+        Assert.Contains("button \"Login\"", session.Do("click back"));
+        Environment.SetEnvironmentVariable("UNITY_WWW_SERVER", address);
+        session.Do("click Login");
+        Assert.Contains("text \"Ada Byron\" (-120,675)", session.Do("click Ok"));
     }
 }
