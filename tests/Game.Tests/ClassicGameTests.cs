@@ -179,7 +179,8 @@ public class ClassicGameTests
 
         // Undoing the first move of the new game keeps the best score.
         MoveATile(game);
-        Assert.Contains("text \"Best Score: 300 | Score: 0\"", game.Do("click undo", "click Undo"));
+        Assert.Contains("text \"Undo Your Last Action\"", game.Do("click undo"));
+        Assert.Contains("text \"Best Score: 300 | Score: 0\"", game.Do("click Undo"));
     }
 
     [Fact]
