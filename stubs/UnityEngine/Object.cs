@@ -132,7 +132,7 @@ namespace UnityEngine
             {
                 component.destroyed = true;
             }
-            foreach (Transform child in transform.children.ToArray())
+            foreach (Transform child in transform)
             {
                 child.gameObject.OnDestroyed();
             }
