@@ -45,6 +45,7 @@ public class LeaderboardScreen : MonoBehaviour
     private bool isDaySelected = false;
 
     private int screenId = 1;
+    private int leaderboardDataDestroyedCount = 0;
     private string urlToFetchLeaderboard = string.Empty;
 
     private GameObject yourHighestScore = null;
@@ -1808,6 +1809,8 @@ public class LeaderboardScreen : MonoBehaviour
 
     IEnumerator WWW_callFacebookUserLeaderboardPhoto(string profileId, int rowNo)
     {
+        // A photo that comes after its page was destroyed belongs to no row on the screen.
+        int pageNo = leaderboardDataDestroyedCount;
         string makeURL = "http://graph.facebook.com/" + profileId + "/picture?type=square";
 
         WWW www = new WWW(makeURL);
@@ -1816,7 +1819,7 @@ public class LeaderboardScreen : MonoBehaviour
             yield return www;
         }
 
-        if (string.IsNullOrEmpty(www.error))
+        if (string.IsNullOrEmpty(www.error) && pageNo == leaderboardDataDestroyedCount)
         {
             Texture2D facebookUserProfilePhoto = new Texture2D(130, 130);
             www.LoadImageIntoTexture(facebookUserProfilePhoto);
@@ -1882,6 +1885,7 @@ public class LeaderboardScreen : MonoBehaviour
 
     void destroyLeaderboardData()
     {
+        leaderboardDataDestroyedCount++;
         Destroy(u1SlNo);
         Destroy(u1Face);
         Destroy(u1Name);
