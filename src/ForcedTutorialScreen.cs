@@ -623,33 +623,33 @@ public class ForcedTutorialScreen : MonoBehaviour {
 						tutorialPart = tutorialPart + 1;
 						OnTutorial2Clicked ();
 
-						int  b1= 2;
-						int  b2 = 1;
+						int row = 2;
+						int col = 1;
 
-						Destroy (goi [b1 , b2 ]);
-						gb [b1 , b2 ] = 8;
-						goi [b1 , b2 ] = commonMethods.CreateImageAtLoc (panelObject.transform, "octa" + gb [b1 , b2], gbx [b1 , b2], gby [b1 , b2], size_empty, size_empty);
-						goi [b1 , b2 ].SetActive (true);
+						Destroy (goi [row , col ]);
+						gb [row , col ] = 8;
+						goi [row , col ] = commonMethods.CreateImageAtLoc (panelObject.transform, "octa" + gb [row , col], gbx [row , col], gby [row , col], size_empty, size_empty);
+						goi [row , col ].SetActive (true);
 
-						b1 = 0;
-						b2 = 3;
-						Destroy (goi [b1 , b2 ]);
-						gb [b1 , b2 ] = 8;
-						goi [b1 , b2 ] = commonMethods.CreateImageAtLoc (panelObject.transform, "octa" + gb [b1 , b2], gbx [b1 , b2], gby [b1 , b2], size_empty, size_empty);
-						goi [b1 , b2 ].SetActive (true);
+						row = 0;
+						col = 3;
+						Destroy (goi [row , col ]);
+						gb [row , col ] = 8;
+						goi [row , col ] = commonMethods.CreateImageAtLoc (panelObject.transform, "octa" + gb [row , col], gbx [row , col], gby [row , col], size_empty, size_empty);
+						goi [row , col ].SetActive (true);
 
-						b1 = 6;
-						b2 = 1;
-						Destroy (goi [b1 , b2 ]);
-						gb [b1 , b2 ] = 2;
-						goi [b1 , b2 ] = commonMethods.CreateImageAtLoc (panelObject.transform, "octa" + gb [b1 , b2], gbx [b1 , b2], gby [b1 , b2], size_empty, size_empty);
-						goi [b1 , b2 ].SetActive (true);
+						row = 6;
+						col = 1;
+						Destroy (goi [row , col ]);
+						gb [row , col ] = 2;
+						goi [row , col ] = commonMethods.CreateImageAtLoc (panelObject.transform, "octa" + gb [row , col], gbx [row , col], gby [row , col], size_empty, size_empty);
+						goi [row , col ].SetActive (true);
 
-						b1 = 5;
-						b2 = 0;
-						Destroy (gob [b1 , b2 ]);
-						int emptyRow = b1 ;
-						int emptyCol = b2 ;
+						row = 5;
+						col = 0;
+						Destroy (gob [row , col ]);
+						int emptyRow = row ;
+						int emptyCol = col ;
 						gob [emptyRow , emptyCol ] = commonMethods.CreateButtonWithImage (panelObject.transform, "octa_empty", gbx [emptyRow , emptyCol ], gby [emptyRow , emptyCol ], size_empty, size_empty, delegate {
 							OctaEmptyClicked (emptyRow, emptyCol);
 						});
@@ -657,16 +657,16 @@ public class ForcedTutorialScreen : MonoBehaviour {
 						goi [emptyRow , emptyCol ] = commonMethods.CreateImageAtLoc (panelObject.transform, "octa" + gb [emptyRow , emptyCol ], gbx [emptyRow , emptyCol ], gby [emptyRow , emptyCol ], size_empty, size_empty);
 						goi [emptyRow , emptyCol ].SetActive (true);
 
-						b1 = 10;
-						b2 = 5;
+						row = 10;
+						col = 5;
 						// The empty image is hidden before the button is built, so the cell does
 						// not show both at once.
-						goi [b1 , b2 ].SetActive (false);
-						Destroy (gob [b1 , b2 ]);
-						int numberRow = b1 ;
-						int numberCol = b2 ;
-						gb [b1 , b2 ] = 2;
-						gob [b1 , b2 ] = commonMethods.CreateButtonWithImage (panelObject.transform, "octa" + gb [b1 , b2], gbx [b1 , b2], gby [b1 , b2], size, size, delegate {
+						goi [row , col ].SetActive (false);
+						Destroy (gob [row , col ]);
+						int numberRow = row ;
+						int numberCol = col ;
+						gb [row , col ] = 2;
+						gob [row , col ] = commonMethods.CreateButtonWithImage (panelObject.transform, "octa" + gb [row , col], gbx [row , col], gby [row , col], size, size, delegate {
 							NumberClicked (numberRow, numberCol);
 						});
 
@@ -2328,8 +2328,7 @@ public class ForcedTutorialScreen : MonoBehaviour {
 			Debug.Log ("********** GameScreen2 : getRandomRowLocation **********");
 		}
 
-		int value = UnityEngine.Random.Range (0, 12);//12
-		return value;
+		return UnityEngine.Random.Range (0, 12);
 	}
 
 	int getRandomColLocation(){
@@ -2337,8 +2336,7 @@ public class ForcedTutorialScreen : MonoBehaviour {
 			Debug.Log ("********** GameScreen2 : getRandomColLocation **********");
 		}
 
-		int value = UnityEngine.Random.Range (0, 7);//7
-		return value;
+		return UnityEngine.Random.Range (0, 7);
 	}
 
 	/// <summary>
@@ -2350,14 +2348,14 @@ public class ForcedTutorialScreen : MonoBehaviour {
 			Debug.Log ("********** GameScreen2 : putRandomNo **********");
 		}
 
-		int num1 = UnityEngine.Random.Range (0, 4);
+		int index = UnityEngine.Random.Range (0, 4);
 		int tempRow;
 		int tempCol;
 		while (true) {
 			tempRow = getRandomRowLocation ();
 			tempCol = getRandomColLocation ();
 			if (gb [tempRow, tempCol] != -1 && gb[tempRow, tempCol] == 0) {
-				gb [tempRow, tempCol] = num [num1];
+				gb [tempRow, tempCol] = num [index];
 				break;
 			} else {
 				continue;

@@ -167,10 +167,10 @@ public class GameScreen2 : MonoBehaviour
 								{
 									this.goi[i, j].SetActive(true);
 									Destroy(this.gob[i, j]);
-									int temp1 = i;
-									int temp2 = j;
-									this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + this.gb[i, j], this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size_empty, this.size_empty, () => {
-										this.NumberClicked(temp1, temp2);}
+									int row = i;
+									int col = j;
+									this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + this.gb[i, j], this.gbx[row, col], this.gby[row, col], this.size_empty, this.size_empty, () => {
+										this.NumberClicked(row, col);}
 										);
 									if(SettingsScreen.isButtonSoundEnabled)
 									{
@@ -188,10 +188,10 @@ public class GameScreen2 : MonoBehaviour
 								{
 									this.gb[i, j] = 0;
 									Destroy(this.gob[i, j]);
-									int temp1 = i;
-									int temp2 = j;
-									this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size_empty, this.size_empty, () => {
-										this.OctaEmptyClicked(temp1, temp2);}
+									int row = i;
+									int col = j;
+									this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[row, col], this.gby[row, col], this.size_empty, this.size_empty, () => {
+										this.OctaEmptyClicked(row, col);}
 										);
 									this.gob[i, j].SetActive(false);
 								}
@@ -267,18 +267,18 @@ public class GameScreen2 : MonoBehaviour
 				if (this.indexOfMergingNumbersListToProcess >= this.mergingNumbersList.Count)
 				{
 					this.checkListForMergingNumbers = false;
-					int localCounter = 0;
+					int emptyCellCount = 0;
 					for (int i = 0; i < MAX_ROWS; i++)
 					{
 						for (int j = 0; j < MAX_COLUMNS; j++)
 						{
 							if (this.gb[i, j] == 0)
 							{
-								localCounter++;
+								emptyCellCount++;
 							}
 						}
 					}
-					if (localCounter == 0)
+					if (emptyCellCount == 0)
 					{
 						this.OnGameOverAction();
 					}
@@ -322,10 +322,10 @@ public class GameScreen2 : MonoBehaviour
 					if (this.mergePartNumber == 10)
 					{
 						Destroy(this.gob[cell.getRowNumber(), cell.getColNumber()]);
-						int temp1 = cell.getRowNumber();
-						int temp2 = cell.getColNumber();
-						this.gob[cell.getRowNumber(), cell.getColNumber()] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size_empty, this.size_empty, () => {
-							this.OctaEmptyClicked(temp1, temp2);}
+						int row = cell.getRowNumber();
+						int col = cell.getColNumber();
+						this.gob[cell.getRowNumber(), cell.getColNumber()] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[row, col], this.gby[row, col], this.size_empty, this.size_empty, () => {
+							this.OctaEmptyClicked(row, col);}
 							);
 						this.gob[cell.getRowNumber(), cell.getColNumber()].SetActive(false);
 						this.gb[cell.getRowNumber(), cell.getColNumber()] = 0;
@@ -338,11 +338,11 @@ public class GameScreen2 : MonoBehaviour
 				{
 					mergePartNumber = 1;
 					Destroy(gob[this.octaRow, this.octaColumn]);
-					int temp1 = this.octaRow;
-					int temp2 = this.octaColumn;
+					int row = this.octaRow;
+					int col = this.octaColumn;
 					this.printGameBoardValue();
 					this.gob[this.octaRow, this.octaColumn] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + (4 * this.gb[this.octaRow, this.octaColumn]), this.gbx[this.octaRow, this.octaColumn], this.gby[this.octaRow, this.octaColumn], this.size, this.size, () =>{
-							this.NumberClicked(temp1, temp2);}
+							this.NumberClicked(row, col);}
 							);
 					this.gb[this.octaRow, this.octaColumn] = 4 * this.gb[this.octaRow, this.octaColumn];
 
@@ -433,7 +433,7 @@ public class GameScreen2 : MonoBehaviour
 						Destroy(this.gob[this.numSelectedRow, this.numSelectedCol]);
 						this.gob[this.numSelectedRow, this.numSelectedCol] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + this.gb[this.numSelectedRow, this.numSelectedCol], this.gbx[this.numSelectedRow, this.numSelectedCol], this.gby[this.numSelectedRow, this.numSelectedCol], this.size, this.size, () =>{
 							// This lambda reads the fields when clicked, not when created, unlike
-							// the copied temp values used elsewhere.
+							// the copied row and column values used elsewhere.
 							this.NumberClicked(this.numSelectedRow, this.numSelectedCol);}
 							);
 						this.gob[this.numSelectedRow, this.numSelectedCol].transform.localScale = new Vector3(0.7f, 0.7f, 1.0f);
@@ -462,22 +462,22 @@ public class GameScreen2 : MonoBehaviour
 					this.moveANumber = false;
 					this.gob[this.numSelectedRow, this.numSelectedCol].transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
 					this.isMovementOn = false;
-					int temp1 = ((Cell)numberPath[currentLocationOfNumber]).getRowNumber();
-					int temp2 = ((Cell)numberPath[currentLocationOfNumber]).getColNumber();
+					int targetRow = ((Cell)numberPath[currentLocationOfNumber]).getRowNumber();
+					int targetCol = ((Cell)numberPath[currentLocationOfNumber]).getColNumber();
 					int number = this.gb[((Cell)numberPath[0]).getRowNumber(), ((Cell)numberPath[0]).getColNumber()];
-					this.gb[temp1, temp2] = number;
+					this.gb[targetRow, targetCol] = number;
 					this.gb[((Cell)numberPath[0]).getRowNumber(), ((Cell)numberPath[0]).getColNumber()] = 0;
 
 					Destroy(this.gob[this.numSelectedRow, this.numSelectedCol]);
-					Destroy(this.gob[temp1, temp2]);
-					this.goi[temp1, temp2].SetActive(false);
-					this.gob[temp1, temp2] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + number, this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size, this.size, () =>{
-						this.NumberClicked(temp1, temp2);}
+					Destroy(this.gob[targetRow, targetCol]);
+					this.goi[targetRow, targetCol].SetActive(false);
+					this.gob[targetRow, targetCol] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + number, this.gbx[targetRow, targetCol], this.gby[targetRow, targetCol], this.size, this.size, () =>{
+						this.NumberClicked(targetRow, targetCol);}
 						);
-					int temp3 = this.numSelectedRow;
-					int temp4 = this.numSelectedCol;
-					this.gob[this.numSelectedRow, this.numSelectedCol] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[temp3, temp4], this.gby[temp3, temp4], this.size_empty, this.size_empty, () => {
-						this.OctaEmptyClicked(temp3, temp4);}
+					int sourceRow = this.numSelectedRow;
+					int sourceCol = this.numSelectedCol;
+					this.gob[this.numSelectedRow, this.numSelectedCol] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[sourceRow, sourceCol], this.gby[sourceRow, sourceCol], this.size_empty, this.size_empty, () => {
+						this.OctaEmptyClicked(sourceRow, sourceCol);}
 						);
 					MakeAllEmptyImage();
 					this.partMovement = 1;
@@ -485,7 +485,7 @@ public class GameScreen2 : MonoBehaviour
 					this.movementY = 0;
 					this.tailIndex = 0;
 					this.grid.updateGridValue(this.gb, MAX_ROWS, MAX_COLUMNS);
-					if (grid.findIfNumberGroupExist(temp1, temp2))
+					if (grid.findIfNumberGroupExist(targetRow, targetCol))
 					{
 						startMergingNumbers = true;
 					}
@@ -542,23 +542,23 @@ public class GameScreen2 : MonoBehaviour
 		this.mergingNumbersList.Clear();
 		for (int i = 0; i < randNo; i++)
 		{
-			var flag = false;
+			bool isFreeCellExist = false;
 			for (int j = 0; j < this.MAX_ROWS; j++)
 			{
 				for(int k = 0; k < this.MAX_COLUMNS; k++)
 				{
 					if (this.gb[j, k] == 0)
 					{
-						flag = true;
+						isFreeCellExist = true;
 						break;
 					}
 				}
-				if (flag)
+				if (isFreeCellExist)
 				{
 					break;
 				}
 			}
-			if (flag)
+			if (isFreeCellExist)
 			{
 				this.putRandomNoDisplay(this.nextNo[i]);
 			}
@@ -584,8 +584,8 @@ public class GameScreen2 : MonoBehaviour
 		int empty_size = 48;
 		int empty_space_x = space + empty_size;
 		int empty_space_y = space + empty_size;
-		int temp_j = 0;
-		int temp_p = 0;
+		int boardRow = 0;
+		int boardCol = 0;
 
 		this.panelObject = this.commonMethods.CreateImageFullScreen(parent, "background", 100);
 		this.panelObjectForPopupBkg = this.commonMethods.CreateImageFullScreenWithTransparency (parent, "black_patch", 100, 0.7f);
@@ -725,34 +725,34 @@ public class GameScreen2 : MonoBehaviour
 
 		this.UpdateScore ();
 
-		temp_j = 0;
-		for(; temp_j < MAX_ROWS; temp_j ++)
+		boardRow = 0;
+		for(; boardRow < MAX_ROWS; boardRow ++)
 		{
-			temp_p = 0;
-			for(; temp_p < MAX_COLUMNS; temp_p ++)
+			boardCol = 0;
+			for(; boardCol < MAX_COLUMNS; boardCol ++)
 			{
-				if (this.gb[temp_j, temp_p] != (-1))
+				if (this.gb[boardRow, boardCol] != (-1))
 				{
-					int temp1 = temp_j;
-					int temp2 = temp_p;
-					this.gob[temp_j, temp_p] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[temp_j, temp_p], this.gby[temp_j, temp_p], this.size_empty, this.size_empty, () =>{
-						this.OctaEmptyClicked(temp1, temp2);}
+					int row = boardRow;
+					int col = boardCol;
+					this.gob[boardRow, boardCol] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[boardRow, boardCol], this.gby[boardRow, boardCol], this.size_empty, this.size_empty, () =>{
+						this.OctaEmptyClicked(row, col);}
 						);
-					this.gob[temp_j, temp_p].SetActive(false);
+					this.gob[boardRow, boardCol].SetActive(false);
 				}
 			}
 		}
 		goi = new GameObject[MAX_ROWS, MAX_COLUMNS];
-		temp_j = 0;
-		for(; temp_j < MAX_ROWS; temp_j ++)
+		boardRow = 0;
+		for(; boardRow < MAX_ROWS; boardRow ++)
 		{
-			temp_p = 0;
-			for(; temp_p < MAX_COLUMNS; temp_p ++)
+			boardCol = 0;
+			for(; boardCol < MAX_COLUMNS; boardCol ++)
 			{
-				if (this.gb[temp_j, temp_p] != (-1))
+				if (this.gb[boardRow, boardCol] != (-1))
 				{
-					goi[temp_j, temp_p] =this.commonMethods.CreateImageAtLoc(panelObject.transform, "octa_empty", this.gbx[temp_j, temp_p], this.gby[temp_j, temp_p], this.size_empty, this.size_empty);
-					goi[temp_j, temp_p].SetActive(true);
+					goi[boardRow, boardCol] =this.commonMethods.CreateImageAtLoc(panelObject.transform, "octa_empty", this.gbx[boardRow, boardCol], this.gby[boardRow, boardCol], this.size_empty, this.size_empty);
+					goi[boardRow, boardCol].SetActive(true);
 				}
 			}
 		}
@@ -890,26 +890,24 @@ public class GameScreen2 : MonoBehaviour
 		// Builds "v,v,...,v|v,...,v", 7 values per row and 12 rows, with no trailing '|'. For
 		// example, a first row of -1,0,-1,2,-1,0,-1 begins as "-1,0,-1,2,-1,0,-1|".
 		string saveThisGameState = string.Empty;
-		int rows = MAX_ROWS;
-		int columns = MAX_COLUMNS;
-		for (int loopVarA = 0; loopVarA < rows; loopVarA ++)
+		for (int row = 0; row < MAX_ROWS; row ++)
 		{
-			for (int loopVarB = 0; loopVarB < columns; loopVarB ++)
+			for (int column = 0; column < MAX_COLUMNS; column ++)
 			{
-				if (loopVarB == columns - 1)
+				if (column == MAX_COLUMNS - 1)
 				{
-					if (loopVarA == rows - 1 && loopVarB == columns - 1)
+					if (row == MAX_ROWS - 1 && column == MAX_COLUMNS - 1)
 					{
-						saveThisGameState = saveThisGameState + gb[loopVarA, loopVarB];
+						saveThisGameState = saveThisGameState + gb[row, column];
 					}
 					else
 					{
-						saveThisGameState = saveThisGameState + gb[loopVarA, loopVarB] + "|";
+						saveThisGameState = saveThisGameState + gb[row, column] + "|";
 					}
 				}
 				else
 				{
-					saveThisGameState = saveThisGameState + gb[loopVarA, loopVarB] + ",";
+					saveThisGameState = saveThisGameState + gb[row, column] + ",";
 				}
 			}
 		}
@@ -923,26 +921,24 @@ public class GameScreen2 : MonoBehaviour
 	private void saveGameStateForUndoToFile()
 	{
 		string saveThisGameState = string.Empty;
-		int rows = MAX_ROWS;
-		int columns = MAX_COLUMNS;
-		for (int loopVarA = 0; loopVarA < rows; loopVarA ++)
+		for (int row = 0; row < MAX_ROWS; row ++)
 		{
-			for (int loopVarB = 0; loopVarB < columns; loopVarB ++)
+			for (int column = 0; column < MAX_COLUMNS; column ++)
 			{
-				if (loopVarB == columns - 1)
+				if (column == MAX_COLUMNS - 1)
 				{
-					if (loopVarA == rows - 1 && loopVarB == columns - 1)
+					if (row == MAX_ROWS - 1 && column == MAX_COLUMNS - 1)
 					{
-						saveThisGameState = saveThisGameState + gb[loopVarA, loopVarB];
+						saveThisGameState = saveThisGameState + gb[row, column];
 					}
 					else
 					{
-						saveThisGameState = saveThisGameState + gb[loopVarA, loopVarB] + "|";
+						saveThisGameState = saveThisGameState + gb[row, column] + "|";
 					}
 				}
 				else
 				{
-					saveThisGameState = saveThisGameState + gb[loopVarA, loopVarB] + ",";
+					saveThisGameState = saveThisGameState + gb[row, column] + ",";
 				}
 			}
 		}
@@ -955,24 +951,22 @@ public class GameScreen2 : MonoBehaviour
 		// Any entry holding '-' becomes -1 without being parsed. A row or column beyond 12 by 7
 		// throws, and a non-numeric entry makes int.Parse throw.
 		string saveThisGameState = PlayerPrefs.GetString("normal_game_data");
-		int rows = MAX_ROWS;
-		int columns = MAX_COLUMNS;
 		// An empty stored string gives one empty record; that entry has no '-', so int.Parse
 		// throws on it.
 		string[] records = saveThisGameState.Split(new char[] {'|'});
 		string[] nums;
-		for(int loopVarA = 0; loopVarA < records.Length; loopVarA++)
+		for(int row = 0; row < records.Length; row++)
 		{
-			nums = records[loopVarA].Split(new char[] { ',' });
-			for(int loopVarB = 0; loopVarB < nums.Length; loopVarB++)
+			nums = records[row].Split(new char[] { ',' });
+			for(int column = 0; column < nums.Length; column++)
 			{
-				if(nums[loopVarB].Contains("-"))
+				if(nums[column].Contains("-"))
 				{
-					gb[loopVarA, loopVarB] = -1;
+					gb[row, column] = -1;
 				}
 				else
 				{
-					gb[loopVarA, loopVarB] = int.Parse(nums[loopVarB]);
+					gb[row, column] = int.Parse(nums[column]);
 				}
 			}
 		}
@@ -1035,8 +1029,6 @@ public class GameScreen2 : MonoBehaviour
 			{
 				BraraTix.button_click1.Play();
 			}
-			int rows = MAX_ROWS;
-			int columns = MAX_COLUMNS;
 			for (int i = 0; i < MAX_ROWS; i ++)
 			{
 				for(int j = 0; j < MAX_COLUMNS; j ++)
@@ -1045,18 +1037,18 @@ public class GameScreen2 : MonoBehaviour
 					{
 						Destroy(this.gob[i, j]);
 						this.goi[i, j].SetActive(true);
-						int temp1 = i;
-						int temp2 = j;
-						this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size_empty, this.size_empty, () => {
-							this.OctaEmptyClicked(temp1, temp2);}
+						int row = i;
+						int col = j;
+						this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[row, col], this.gby[row, col], this.size_empty, this.size_empty, () => {
+							this.OctaEmptyClicked(row, col);}
 							);
 						this.gob[i, j].SetActive(false);
 					}
 				}
 			}
-			for(int i = 0; i < rows; i ++)
+			for(int i = 0; i < MAX_ROWS; i ++)
 			{
-				for(int j = 0; j < columns; j ++)
+				for(int j = 0; j < MAX_COLUMNS; j ++)
 				{
 					if (this.gb[i, j] != (-1))
 					{
@@ -1138,8 +1130,6 @@ public class GameScreen2 : MonoBehaviour
 			{
 				BraraTix.button_click1.Play();
 			}
-			int rows = MAX_ROWS;
-			int columns = MAX_COLUMNS;
 			// Every cell is first rebuilt as empty, so leftover tile objects from the current
 			// board are removed before the saved board is drawn.
 			for(int i = 0; i < MAX_ROWS; i ++)
@@ -1150,10 +1140,10 @@ public class GameScreen2 : MonoBehaviour
 					{
 						Destroy(this.gob[i, j]);
 						this.goi[i, j].SetActive(true);
-						int temp1 = i;
-						int temp2 = j;
-						this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size_empty, this.size_empty, () => {
-							this.OctaEmptyClicked(temp1, temp2);}
+						int row = i;
+						int col = j;
+						this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[row, col], this.gby[row, col], this.size_empty, this.size_empty, () => {
+							this.OctaEmptyClicked(row, col);}
 							);
 						this.gob[i, j].SetActive(false);
 					}
@@ -1173,17 +1163,17 @@ public class GameScreen2 : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("score_normal", 0);
 			}
-			for (int i = 0; i < rows; i ++)
+			for (int i = 0; i < MAX_ROWS; i ++)
 			{
-				for(int j = 0; j < columns; j ++)
+				for(int j = 0; j < MAX_COLUMNS; j ++)
 				{
 					if (this.gb[i, j] != (-1) && this.gb[i, j] != 0)
 					{
 						Destroy(this.gob[i, j]);
-						int temp1 = i;
-						int temp2 = j;
-						this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + gb[temp1, temp2], this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size, this.size, () => {
-							this.NumberClicked(temp1, temp2);}
+						int row = i;
+						int col = j;
+						this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + gb[row, col], this.gbx[row, col], this.gby[row, col], this.size, this.size, () => {
+							this.NumberClicked(row, col);}
 							);
 						this.gob[i, j].SetActive(true);
 					}
@@ -1238,44 +1228,42 @@ public class GameScreen2 : MonoBehaviour
 			this.isPopupDisplayed = false;
 			this.panelObjectForPopupBkg.SetActive (false);
 			this.minusSevenPopupObject.SetActive (false);
-			ArrayList localCellList = new ArrayList();
-			int localRandRow = 0;
-			int localI = 0;
-			int localStepCount = 0;
-			int localNumeberOfLevel1 = 0;
-			int rows = MAX_ROWS;
-			int columns = MAX_COLUMNS;
-			for (int i = 0; i < rows; i ++)
+			ArrayList smallNumberCells = new ArrayList();
+			int randomIndex = 0;
+			int cellIndex = 0;
+			int removedCount = 0;
+			int smallNumberCount = 0;
+			for (int i = 0; i < MAX_ROWS; i ++)
 			{
-				for(int j = 0; j < columns; j ++)
+				for(int j = 0; j < MAX_COLUMNS; j ++)
 				{
 					if(this.gb[i, j] >= 1 && this.gb[i, j] <= 8)
 					{
-						localCellList.Add(new Cell(i, j, this.gb[i, j]));
-						localNumeberOfLevel1++;
+						smallNumberCells.Add(new Cell(i, j, this.gb[i, j]));
+						smallNumberCount++;
 					}
 				}
 			}
-			if(localNumeberOfLevel1 >= 7)
+			if(smallNumberCount >= 7)
 			{
-				for (int loopVarA = 0; loopVarA < 100; loopVarA ++)
+				for (int pick = 0; pick < 100; pick ++)
 				{
-					localI = 0;
-					localRandRow = UnityEngine.Random.Range(0, localNumeberOfLevel1);
-					foreach (Cell cell in localCellList)
+					cellIndex = 0;
+					randomIndex = UnityEngine.Random.Range(0, smallNumberCount);
+					foreach (Cell cell in smallNumberCells)
 					{
-						if (localRandRow == localI)
+						if (randomIndex == cellIndex)
 						{
 							if (this.gb[cell.getRowNumber(), cell.getColNumber()] != 0)
 							{
 								this.gb[cell.getRowNumber(), cell.getColNumber()] = 0;
-								localStepCount ++;
+								removedCount ++;
 								break;
 							}
 						}
-						localI++;
+						cellIndex++;
 					}
-					if(localStepCount >= 7)
+					if(removedCount >= 7)
 					{
 						break;
 					}
@@ -1292,18 +1280,18 @@ public class GameScreen2 : MonoBehaviour
 				}
 			}
 			// Cleared cells are rebuilt as empty here, after gb was already set to 0.
-			for(int i = 0; i < rows; i ++)
+			for(int i = 0; i < MAX_ROWS; i ++)
 			{
-				for(int j = 0; j < columns; j ++)
+				for(int j = 0; j < MAX_COLUMNS; j ++)
 				{
 					if (this.gb[i, j] == 0)
 					{
 						Destroy(this.gob[i, j]);
 						this.goi[i, j].SetActive(true);
-						int temp1 = i;
-						int temp2 = j;
-						this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size_empty, this.size_empty, () => {
-							this.OctaEmptyClicked(temp1, temp2);}
+						int row = i;
+						int col = j;
+						this.gob[i, j] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa_empty", this.gbx[row, col], this.gby[row, col], this.size_empty, this.size_empty, () => {
+							this.OctaEmptyClicked(row, col);}
 							);
 						this.gob[i, j].SetActive(false);
 					}
@@ -1552,11 +1540,11 @@ public class GameScreen2 : MonoBehaviour
 		{
 			this.isNumberClicked = false;
 			this.MakeAllEmptyImage();
-			int temp1 = this.numSelectedRow;
-			int temp2 = this.numSelectedCol;
+			int selectedRow = this.numSelectedRow;
+			int selectedCol = this.numSelectedCol;
 			Destroy(this.gob[this.numSelectedRow, this.numSelectedCol]);
-			this.gob[this.numSelectedRow, this.numSelectedCol] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + this.gb[temp1, temp2], this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size, this.size, () =>{
-				this.NumberClicked(temp1, temp2);}
+			this.gob[this.numSelectedRow, this.numSelectedCol] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + this.gb[selectedRow, selectedCol], this.gbx[selectedRow, selectedCol], this.gby[selectedRow, selectedCol], this.size, this.size, () =>{
+				this.NumberClicked(selectedRow, selectedCol);}
 				);
 
 			this.numSelectedRow = -1;
@@ -1581,8 +1569,7 @@ public class GameScreen2 : MonoBehaviour
 		{
 			Debug.Log ("********** GameScreen2 : getRandomRowLocation **********");
 		}
-		int number = UnityEngine.Random.Range(0, MAX_ROWS);
-		return number;
+		return UnityEngine.Random.Range(0, MAX_ROWS);
 	}
 
 	private int getRandomColLocation()
@@ -1591,8 +1578,7 @@ public class GameScreen2 : MonoBehaviour
 		{
 			Debug.Log ("********** GameScreen2 : getRandomColLocation **********");
 		}
-		int number = UnityEngine.Random.Range(0, MAX_COLUMNS);
-		return number;
+		return UnityEngine.Random.Range(0, MAX_COLUMNS);
 	}
 	
 	/// <summary>
@@ -1608,11 +1594,11 @@ public class GameScreen2 : MonoBehaviour
 		int i = UnityEngine.Random.Range(0, 4);
 		while(true)
 		{
-			int x = this.getRandomRowLocation();
-			int y = this.getRandomColLocation();
-			if(this.gb[x, y] != -1 && this.gb[x, y] == 0)
+			int row = this.getRandomRowLocation();
+			int col = this.getRandomColLocation();
+			if(this.gb[row, col] != -1 && this.gb[row, col] == 0)
 			{
-				this.gb[x, y] = this.num[i];
+				this.gb[row, col] = this.num[i];
 				break;
 			}
 		}
@@ -1634,12 +1620,12 @@ public class GameScreen2 : MonoBehaviour
 			{
 				if (this.gb[i, j] != (-1) && this.gb[i, j] != 0)
 				{
-					int temp1 = i;
-					int temp2 = j;
-					Destroy(this.gob[temp1, temp2]);
-					this.goi[temp1, temp2].SetActive(false);
-					this.gob[temp1, temp2] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + this.gb[i, j], this.gbx[i, j], this.gby[i, j], this.size, this.size, () =>{
-						this.NumberClicked(temp1, temp2);}
+					int row = i;
+					int col = j;
+					Destroy(this.gob[row, col]);
+					this.goi[row, col].SetActive(false);
+					this.gob[row, col] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + this.gb[i, j], this.gbx[i, j], this.gby[i, j], this.size, this.size, () =>{
+						this.NumberClicked(row, col);}
 						);
 				}
 			}
@@ -1699,19 +1685,17 @@ public class GameScreen2 : MonoBehaviour
 		}
 		while(true)
 		{
-			int x = this.getRandomRowLocation();
-			int y = this.getRandomColLocation();
-			if(this.gb[x, y] != -1 && this.gb[x, y] == 0)
+			int row = this.getRandomRowLocation();
+			int col = this.getRandomColLocation();
+			if(this.gb[row, col] != -1 && this.gb[row, col] == 0)
 			{
-				this.gb[x, y] = number;
-				int temp1 = x;
-				int temp2 = y;
-				Destroy(this.gob[temp1, temp2]);
-				this.goi[temp1, temp2].SetActive(false);
-				this.gob[temp1, temp2] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + this.gb[temp1, temp2], this.gbx[temp1, temp2], this.gby[temp1, temp2], this.size, this.size, () =>{
-					this.NumberClicked(temp1, temp2);}
+				this.gb[row, col] = number;
+				Destroy(this.gob[row, col]);
+				this.goi[row, col].SetActive(false);
+				this.gob[row, col] = this.commonMethods.CreateButtonWithImage(panelObject.transform, "octa" + this.gb[row, col], this.gbx[row, col], this.gby[row, col], this.size, this.size, () =>{
+					this.NumberClicked(row, col);}
 					);
-				mergingNumbersList.Add(new Cell(temp1, temp2,  this.gb[temp1, temp2]));
+				mergingNumbersList.Add(new Cell(row, col,  this.gb[row, col]));
 				break;
 			}
 		}
