@@ -107,8 +107,7 @@ public class FBManager : MonoBehaviour
     {
         if (!isLoggedInFB && AccessToken.CurrentAccessToken != null)
         {
-            AccessToken aToken = AccessToken.CurrentAccessToken;
-            uniqueToken = aToken.UserId.ToString();
+            uniqueToken = AccessToken.CurrentAccessToken.UserId;
             isLoggedInFB = true;
 
             // The five requests return in any order; each callback marks its own flag, and the
@@ -159,8 +158,7 @@ public class FBManager : MonoBehaviour
     }
     private void PictureCallBack(IGraphResult result)
     {
-        Texture2D profilePicture = result.Texture;
-        tex = profilePicture;
+        tex = result.Texture;
         isPictureCallBackCompleted = true;
         checkIfAllCallbackCompleted();
     }
@@ -172,9 +170,9 @@ public class FBManager : MonoBehaviour
     private string parseJsonForValue(IGraphResult result)
     {
         string parsedValue = string.Empty;
-        if (string.IsNullOrEmpty(result.Error) && result.RawResult.ToString().Contains(","))
+        if (string.IsNullOrEmpty(result.Error) && result.RawResult.Contains(","))
         {
-            parsedValue = result.RawResult.ToString().Split(',')[0].Split(':')[1].Replace("\"", string.Empty).Trim();
+            parsedValue = result.RawResult.Split(',')[0].Split(':')[1].Replace("\"", string.Empty).Trim();
         }
         return parsedValue;
     }

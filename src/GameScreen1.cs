@@ -24,8 +24,7 @@ public class GameScreen1 : MonoBehaviour
     /// </summary>
     public GameObject CreateGameScreenPanel(Transform parent)
     {
-        GameObject panelObject = null;
-        panelObject = commonMethods.CreateImageFullScreen(parent, "background", 100);
+        GameObject panelObject = commonMethods.CreateImageFullScreen(parent, "background", 100);
 
         commonMethods.CreateText(panelObject.transform, 325, 525, 100, 100, "0", 60, "blue");
         commonMethods.CreateText(panelObject.transform, 0, 525, 100, 100, "Next", 45, "black");

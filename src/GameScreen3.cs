@@ -27,8 +27,7 @@ public class GameScreen3 : MonoBehaviour {
     /// destroying it removes the whole screen.
     /// </summary>
     public GameObject CreateGameScreenPanel(Transform parent) {
-        GameObject bg = null;
-        bg = commonMethods.CreateImageFullScreen(parent, "background", 100);
+        GameObject bg = commonMethods.CreateImageFullScreen(parent, "background", 100);
         // Score label starting at "0", placed at the top right at x = 325.
         commonMethods.CreateText(bg.transform, 325, 525, 100, 100, "0", 60, "blue");
         commonMethods.CreateText(bg.transform, 0, 525, 100, 100, "Next", 45, "black");

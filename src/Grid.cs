@@ -253,7 +253,7 @@ public class Grid  {
         Hashtable tempProbablePath = new Hashtable();
         ICollection cells = probablePath.Keys;
         foreach (Cell c in cells) {
-            tempProbablePath.Add(c, (int)probablePath[c]);
+            tempProbablePath.Add(c, probablePath[c]);
         }
         return tempProbablePath;
     }
@@ -263,16 +263,14 @@ public class Grid  {
 
         ICollection cells = tempProbablePath.Keys;
         foreach (Cell c in cells) {
-            probablePath.Add(c, (int)tempProbablePath[c]);
+            probablePath.Add(c, tempProbablePath[c]);
         }
     }
 
     private void addEmptyToProbablePath(Cell cell, Cell previousCell, int circularLayer, Hashtable tempProbablePath) {
-        Boolean added = false;
         // Only empty cells, value 0, extend a path; the first layer to reach a cell sets its
         // previous link, which keeps the path short.
         if (cell != null && cell.getCellValue() == 0) {
-            added = true;
             if (!checkIfCellExists(cell, tempProbablePath)) {
                 cell.setPreviousCell(previousCell);
                 tempProbablePath.Add(cell, circularLayer + 1);

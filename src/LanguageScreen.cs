@@ -44,7 +44,6 @@ public class LanguageScreen : MonoBehaviour {
         // row 0 sits at 350 and row 1 at 250.
         int y = 350;
         int i = 0;
-        i = 0;
         // The image button and the text button share the same rectangle and the same handler, so a
         // tap on either one selects the language.
         commonMethods.CreateButtonWithImage(panelObject.transform, "lang_button", -200, y - (100 * i), 350, 60, delegate () { OnLanguageClick(1); });
