@@ -8,34 +8,34 @@ public class Lang18 {
     /// </summary>
     public TextObject getTextObject(int messageId) {
         TextObject textObject = new TextObject();
-        string space;
+        string displayMessageId;
         // When set, each label is prefixed with its id and a dash. For example, id 4 shows as "4-"
         // followed by the text.
         if (LanguageScreen.displayMessageId == true) {
-            space = messageId + "-";
+            displayMessageId = messageId + "-";
         } else {
-            space = string.Empty;
+            displayMessageId = string.Empty;
         }
         // Only ids 1 to 5 have entries here.
         switch (messageId) {
         case 1:
-            textObject.setMessage(space + "語言");
+            textObject.setMessage(displayMessageId + "語言");
             textObject.setSize(65);
             break;
         case 2:
-            textObject.setMessage(space + "設置");
+            textObject.setMessage(displayMessageId + "設置");
             textObject.setSize(65);
             break;
         case 3:
-            textObject.setMessage(space + "教程");
+            textObject.setMessage(displayMessageId + "教程");
             textObject.setSize(65);
             break;
         case 4:
-            textObject.setMessage(space + "隱私政策");
+            textObject.setMessage(displayMessageId + "隱私政策");
             textObject.setSize(65);
             break;
         case 5:
-            textObject.setMessage(space + "語言");
+            textObject.setMessage(displayMessageId + "語言");
             textObject.setSize(65);
             break;
         }

@@ -8,68 +8,68 @@ public class Lang19 {
     /// </summary>
     public TextObject getTextObject(int messageId) {
         TextObject textObject = new TextObject();
-        string space;
+        string displayMessageId;
         // When set, each label is prefixed with its id and a dash. For example, id 12 shows as
         // "12-" followed by the text.
         if (LanguageScreen.displayMessageId == true) {
-            space = messageId + "-";
+            displayMessageId = messageId + "-";
         } else {
-            space = string.Empty;
+            displayMessageId = string.Empty;
         }
         // This table covers ids 1 to 13, more than the five-entry tables. Sizes step down from 65
         // to 50 to 34.
         switch (messageId) {
         case 1:
-            textObject.setMessage(space + "भाषा");
+            textObject.setMessage(displayMessageId + "भाषा");
             textObject.setSize(65);
             break;
         case 2:
-            textObject.setMessage(space + "सेटिंग्स");
+            textObject.setMessage(displayMessageId + "सेटिंग्स");
             textObject.setSize(65);
             break;
         case 3:
-            textObject.setMessage(space + "ट्यूटोरियल");
+            textObject.setMessage(displayMessageId + "ट्यूटोरियल");
             textObject.setSize(50);
             break;
         case 4:
-            textObject.setMessage(space + "गोपनीयता नीति");
+            textObject.setMessage(displayMessageId + "गोपनीयता नीति");
             textObject.setSize(50);
             break;
         case 5:
-            textObject.setMessage(space + "भाषा");
+            textObject.setMessage(displayMessageId + "भाषा");
             textObject.setSize(50);
             break;
         case 6:
-            textObject.setMessage(space + "चैट सक्षम करें");
+            textObject.setMessage(displayMessageId + "चैट सक्षम करें");
             textObject.setSize(50);
             break;
         case 7:
-            textObject.setMessage(space + "संगीत सक्षम करें");
+            textObject.setMessage(displayMessageId + "संगीत सक्षम करें");
             textObject.setSize(50);
             break;
         case 8:
-            textObject.setMessage(space + "ध्वनि सक्षम करें");
+            textObject.setMessage(displayMessageId + "ध्वनि सक्षम करें");
             textObject.setSize(50);
             break;
         case 9:
-            textObject.setMessage(space + "इस एप को रेट करे");
+            textObject.setMessage(displayMessageId + "इस एप को रेट करे");
             textObject.setSize(50);
             break;
         case 10:
-            textObject.setMessage(space + "इस एप को शेयर कीजिए");
+            textObject.setMessage(displayMessageId + "इस एप को शेयर कीजिए");
             textObject.setSize(50);
             break;
         case 11:
-            textObject.setMessage(space + "और ऐप");
+            textObject.setMessage(displayMessageId + "और ऐप");
             textObject.setSize(50);
             break;
         // Ids 12 and 13 use size 34, the smallest in this table.
         case 12:
-            textObject.setMessage(space + "लॉग इन");
+            textObject.setMessage(displayMessageId + "लॉग इन");
             textObject.setSize(34);
             break;
         case 13:
-            textObject.setMessage(space + "लॉग आउट");
+            textObject.setMessage(displayMessageId + "लॉग आउट");
             textObject.setSize(34);
             break;
         }
