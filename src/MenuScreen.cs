@@ -733,8 +733,8 @@ public class MenuScreen : MonoBehaviour
 	{
 		if(string.IsNullOrEmpty(PlayerPrefs.GetString ("guest_name")))
 		{
-			string defaultTempHexValue = "Guest_" + Random.Range(0, 10)+""+ Random.Range(0, 10)+""+ Random.Range(0, 10)+""+ Random.Range(0, 10)+""+ Random.Range(0, 10);
-			PlayerPrefs.SetString ("guest_name", defaultTempHexValue);
+			string defaultGuestName = "Guest_" + Random.Range(0, 10)+""+ Random.Range(0, 10)+""+ Random.Range(0, 10)+""+ Random.Range(0, 10)+""+ Random.Range(0, 10);
+			PlayerPrefs.SetString ("guest_name", defaultGuestName);
 			StartCoroutine(WWW_UpdateGuestNameOnServerIfMobileIdExist());
 		}
 		else

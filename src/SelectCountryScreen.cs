@@ -55,8 +55,7 @@ public class SelectCountryScreen : MonoBehaviour {
     /// </summary>
     int[] displayFalg;
     /// <summary>
-    /// Set to 229 by initializeFlagDisplay. The row loops in this class use the literal 229, so a
-    /// change in list length has to be made in those loops too.
+    /// Set to 229 by initializeFlagDisplay, before the row loops in this class run up to it.
     /// </summary>
     int totalDisplayFalg;
     /// <summary>
@@ -159,7 +158,7 @@ public class SelectCountryScreen : MonoBehaviour {
         // selects another. locY goes back to 0 at rows 1, 17, 33 and so on up to 225, every
         // sixteenth row from 1. So each page starts at y 450 and a full page ends at y 450 - 15*70
         // = -600.
-        for (int i = 1; i <= 229; i++)
+        for (int i = 1; i <= totalDisplayFalg; i++)
         {
             switch (i)
             {
@@ -3155,7 +3154,7 @@ public class SelectCountryScreen : MonoBehaviour {
         int checkfilled = 0;
         // This start value is replaced in the loop, since one of pages 0..14 is always flagged
         // once the panel is built.
-        int localLocId = -10;
+        int currentScreenId = -10;
 
         //check for which one displayed
         for (checkfilled = 0; checkfilled < 15; checkfilled++)
@@ -3164,7 +3163,7 @@ public class SelectCountryScreen : MonoBehaviour {
             // show.
             if (flagScreen[checkfilled])
             {
-                localLocId = checkfilled;
+                currentScreenId = checkfilled;
             }
         }
 
@@ -3176,7 +3175,7 @@ public class SelectCountryScreen : MonoBehaviour {
         {
             // From page 0 this passes -1, which selectFlagScreen turns away, so the list and the
             // slider stay on page 0. From any page k above 0 it opens page k - 1.
-            selectFlagScreen(localLocId - 1);
+            selectFlagScreen(currentScreenId - 1);
         }
     }
 
@@ -3193,7 +3192,7 @@ public class SelectCountryScreen : MonoBehaviour {
         int checkfilled = 0;
         // This start value is replaced in the loop, since one of pages 0..14 is always flagged
         // once the panel is built.
-        int localLocId = -1;
+        int currentScreenId = -1;
 
         //check for which one displayed
         for (checkfilled = 0; checkfilled < 15; checkfilled++)
@@ -3202,7 +3201,7 @@ public class SelectCountryScreen : MonoBehaviour {
             // flagged.
             if (flagScreen[checkfilled])
             {
-                localLocId = checkfilled;
+                currentScreenId = checkfilled;
             }
         }
 
@@ -3213,7 +3212,7 @@ public class SelectCountryScreen : MonoBehaviour {
         {
             // From page 14 this passes 15, which selectFlagScreen turns away. From any lower page
             // k it opens k + 1; page 3, for example, goes to page 4 with rows 65..80.
-            selectFlagScreen(localLocId + 1);
+            selectFlagScreen(currentScreenId + 1);
         }
     }
 
@@ -3293,7 +3292,7 @@ public class SelectCountryScreen : MonoBehaviour {
         // Hides all 229 row pairs first, so rows from the page being left do not stay on screen.
         // Every flag and countryName slot from 1 to 229 must already be filled, so this can only
         // run after the panel is built.
-        for (int i = 1; i <= 229; i++)
+        for (int i = 1; i <= totalDisplayFalg; i++)
         {
             flag[i].SetActive(false);
             countryName[i].SetActive(false);
