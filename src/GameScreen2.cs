@@ -1721,7 +1721,7 @@ public class GameScreen2 : MonoBehaviour
 		int locX;
 		int size = 55;
 		int positionY = 525 + 40;
-		int tempNo;
+		int randomNo;
 		// Range(1, 11) returns 1 to 10, since the upper bound is excluded for ints.
 		int tempTen = UnityEngine.Random.Range(1, 11);
 		if (tempTen >= 1 && tempTen <= 5)
@@ -1739,39 +1739,39 @@ public class GameScreen2 : MonoBehaviour
 		this.randNo = 7;
 		for(int i = 1; i <= randNo; i++)
 		{
-			tempNo = this.getOneNo ();
-			this.nextNo[i - 1] = tempNo;
+			randomNo = this.getOneNo ();
+			this.nextNo[i - 1] = randomNo;
 			if (this.randNo == 7)
 			{
 				switch (i)
 				{
 				case 1:
 					locX = -130;
-					this.nextNo1 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo1 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 2:
 					locX = -50;
-					this.nextNo2 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo2 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 3:
 					locX = 30;
-					this.nextNo3 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo3 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 4:
 					locX = 110;
-					this.nextNo4 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo4 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 5:
 					locX = 190;
-					this.nextNo5 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo5 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 6:
 					locX = 270;
-					this.nextNo6 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo6 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 7:
 					locX = 350;
-					this.nextNo7 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo7 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				}
 			}
@@ -1781,23 +1781,23 @@ public class GameScreen2 : MonoBehaviour
 				{
 				case 1:
 					locX = -200;
-					this.nextNo1 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo1 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 2:
 					locX = -100;
-					this.nextNo2 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo2 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 3:
 					locX = 0;
-					this.nextNo3 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo3 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 4:
 					locX = 100;
-					this.nextNo4 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo4 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 5:
 					locX = 200;
-					this.nextNo5 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo5 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				}
 			}
@@ -1807,19 +1807,19 @@ public class GameScreen2 : MonoBehaviour
 				{
 				case 1:
 					locX = -150;
-					this.nextNo1 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo1 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 2:
 					locX = -50;
-					this.nextNo2 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo2 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 3:
 					locX = 50;
-					this.nextNo3 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo3 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 4:
 					locX = 150;
-					this.nextNo4 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo4 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				}
 			}
@@ -1829,15 +1829,15 @@ public class GameScreen2 : MonoBehaviour
 				{
 				case 1:
 					locX = -100;
-					this.nextNo1 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo1 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 2:
 					locX = 0;
-					this.nextNo2 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo2 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				case 3:
 					locX = 100;
-					this.nextNo3 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + tempNo, locX, positionY, size, size);
+					this.nextNo3 = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "octa" + randomNo, locX, positionY, size, size);
 					break;
 				}
 			}
@@ -1861,11 +1861,10 @@ public class GameScreen2 : MonoBehaviour
 		{
 			Debug.Log ("********** GameScreen2 : gameEndMesg **********");
 		}
-		GameObject go;
-		go = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "popup", 0, -100, 750, 350);
-		this.commonMethods.CreateText (go.transform, 0, 120, 0, 0, "Congratulations", 42, "blue");
-		this.commonMethods.CreateText (go.transform, -50, 70, 0, 0, "The Game has ended", 30, "blue");
-		this.commonMethods.CreateButton (go.transform, 200, -200, 200, 60, "Exit", 24, () => {
+		GameObject popUp = this.commonMethods.CreateImageAtLoc (this.panelObject.transform, "popup", 0, -100, 750, 350);
+		this.commonMethods.CreateText (popUp.transform, 0, 120, 0, 0, "Congratulations", 42, "blue");
+		this.commonMethods.CreateText (popUp.transform, -50, 70, 0, 0, "The Game has ended", 30, "blue");
+		this.commonMethods.CreateButton (popUp.transform, 200, -200, 200, 60, "Exit", 24, () => {
 			this.exitGame();
 		});
 	}
